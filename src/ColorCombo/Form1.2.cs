@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.Diagnostics;
 using System.Xml;
-using System.Speech.Synthesis;
 
 namespace ColorCombo
 {

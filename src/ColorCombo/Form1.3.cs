@@ -1,12 +1,10 @@
 using System;
 using System.IO;
 using System.Drawing;
-using System.Speech.Synthesis;
 using System.Windows.Forms;
 using System.Xml;
 using System.Globalization;
 using Microsoft.Win32;
-using CILSoftwareUpdater;
 using System.IO.Compression;
 using System.Media;
 
@@ -579,7 +577,7 @@ namespace ColorCombo
                     if (s2 == "N/A") s2 = "naw";
                     // The file for every direction string the feed sends must exist in images, or
                     // Image.FromFile throws.
-                    PicWind.Image = Image.FromFile(curDir + "\\images\\" + s2 + ".png");
+                    PicWind.Image = Image.FromFile(curDir + "/images/" + s2 + ".png");
                     PicWind.Text = "";
                     try
                     {
@@ -614,7 +612,7 @@ namespace ColorCombo
                 // test matches only when the direction itself was CALM or VAR.
                 if (s2 == "CALM" || s2 == "VAR")
                 {
-                    PicWind.Image = Image.FromFile(curDir + "\\images\\" + "naw.png");
+                    PicWind.Image = Image.FromFile(curDir + "/images/" + "naw.png");
                     lblDirection.Text = nodeList1[0].SelectSingleNode("wind/t").InnerText;
                 }
                 MySettings.PopWinds = lblDirection.Text;
@@ -790,7 +788,7 @@ namespace ColorCombo
                 }
                 if (s2 == "NA")
                 {
-                    PicDay.Image = Image.FromFile(curDir + "\\images\\NA.png");
+                    PicDay.Image = Image.FromFile(curDir + "/images/NA.png");
                 }
 
                 // Conversion happens only for a value other than "N/A". A value that is neither a
@@ -913,7 +911,7 @@ namespace ColorCombo
                             }
                             if (lblTodayForcast.Text == "N/A")
                             {
-                                PicDay.Image = Image.FromFile(curDir + "\\images\\NA.png");
+                                PicDay.Image = Image.FromFile(curDir + "/images/NA.png");
                             }
 
                         }

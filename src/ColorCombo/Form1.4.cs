@@ -7,13 +7,11 @@ using System.Media;
 using Microsoft.VisualBasic;
 using SystemSounds = System.Media.SystemSounds;
 using Microsoft.Win32;
-using System.Speech.Synthesis;               //used to make computer speak.
 using SpeechLib;
 using ColorCombo.Properties;
 using System.Security;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Resources;
-using CILSoftwareUpdater;
 
 namespace ColorCombo
 {
@@ -331,9 +329,9 @@ namespace ColorCombo
             if ( mTimeIs == 1 )
             {
                 if (lblMoon.Text == "N/A")
-                    PicMoon.Image = Image.FromFile(curDir + "\\images\\moon NA.png");
+                    PicMoon.Image = Image.FromFile(curDir + "/images/moon NA.png");
                 if (lblMoon.Text != "N/A")
-                    PicMoon.Image = Image.FromFile(curDir + "\\images\\moon " + lblMoon.Text + ".jpg");
+                    PicMoon.Image = Image.FromFile(curDir + "/images/moon " + lblMoon.Text + ".jpg");
                 lblMoon.Text = lblMoon.Text;
             }
 

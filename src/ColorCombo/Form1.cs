@@ -7,8 +7,6 @@ using System.Diagnostics;
 using System.Globalization;
 using SpeechLib;
 using System.Media;
-using SYNONIXSoftwareUpdater;
-using System.Speech.Synthesis;
 
 
 namespace ColorCombo
@@ -232,7 +230,7 @@ namespace ColorCombo
                 MySettings.UpgradeSettings = false;
                 if (MySettings.IconSetPath.Length == 0)
                 {
-                    MySettings.IconSetPath = curDir + "\\images\\set1\\";
+                    MySettings.IconSetPath = curDir + "/images/set1/";
                 }
                 MySettings.Save();
             }
@@ -365,14 +363,14 @@ namespace ColorCombo
             #region set old to new file location...
             // The set5 path is rewritten to set1 before the check marks below are set, so the set1
             // item shows as checked.
-            if (MySettings.IconSetPath == curDir + "\\images\\set5\\")
+            if (MySettings.IconSetPath == curDir + "/images/set5/")
             {
-                MySettings.IconSetPath = curDir + "\\images\\set1\\";
+                MySettings.IconSetPath = curDir + "/images/set1/";
                 MySettings.Save();
             }
             #endregion
             // If the saved path matches none of these folders, no icon set item is checked.
-            if (MySettings.IconSetPath == curDir + "\\images\\set1\\")
+            if (MySettings.IconSetPath == curDir + "/images/set1/")
             {
                 set1ToolStripMenuItem.Checked = true;
                 set2ToolStripMenuItem.Checked = false;
@@ -380,7 +378,7 @@ namespace ColorCombo
                 oldIconsToolStripMenuItem.Checked = false;
                 smoothToolStripMenuItem.Checked = false;
             }
-            if (MySettings.IconSetPath == curDir + "\\images\\set2\\")
+            if (MySettings.IconSetPath == curDir + "/images/set2/")
             {
                 set1ToolStripMenuItem.Checked = false;
                 set2ToolStripMenuItem.Checked = true;
@@ -388,7 +386,7 @@ namespace ColorCombo
                 oldIconsToolStripMenuItem.Checked = false;
                 smoothToolStripMenuItem.Checked = false;
             }
-            if (MySettings.IconSetPath == curDir + "\\images\\set3\\")
+            if (MySettings.IconSetPath == curDir + "/images/set3/")
             {
                 set1ToolStripMenuItem.Checked = false;
                 set2ToolStripMenuItem.Checked = false;
@@ -396,7 +394,7 @@ namespace ColorCombo
                 oldIconsToolStripMenuItem.Checked = false;
                 smoothToolStripMenuItem.Checked = false;
             }
-            if (MySettings.IconSetPath == curDir + "\\images\\set4\\")
+            if (MySettings.IconSetPath == curDir + "/images/set4/")
             {
                 set1ToolStripMenuItem.Checked = false;
                 set2ToolStripMenuItem.Checked = false;
@@ -404,7 +402,7 @@ namespace ColorCombo
                 oldIconsToolStripMenuItem.Checked = true;
                 smoothToolStripMenuItem.Checked = false;
             }
-            if (MySettings.IconSetPath == curDir + "\\images\\set6\\")
+            if (MySettings.IconSetPath == curDir + "/images/set6/")
             {
                 set1ToolStripMenuItem.Checked = false;
                 set2ToolStripMenuItem.Checked = false;

@@ -121,7 +121,7 @@ namespace ColorCombo
 				if(result == DialogResult.Yes)
 				{
 					notifyIcon1.Visible = false;
-					Process.Start(curDir + "\\CILdownLoadMgr.exe","weather " + uVersion);
+					Process.Start(curDir + "/CILdownLoadMgr.exe","weather " + uVersion);
 					systemShutdown = true;
 					Application.Exit();
 				}
@@ -458,7 +458,7 @@ namespace ColorCombo
 
 		private void set1ToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
-			MySettings.IconSetPath = curDir + "\\images\\set1\\";
+			MySettings.IconSetPath = curDir + "/images/set1/";
 			set1ToolStripMenuItem.Checked = true;
 			set2ToolStripMenuItem.Checked = false;
 			stickeyToolStripMenuItem.Checked = false;
@@ -471,7 +471,7 @@ namespace ColorCombo
 
 		private void set2ToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
-			MySettings.IconSetPath = curDir + "\\images\\set2\\";
+			MySettings.IconSetPath = curDir + "/images/set2/";
 			set1ToolStripMenuItem.Checked = false;
 			set2ToolStripMenuItem.Checked = true;
 			stickeyToolStripMenuItem.Checked = false;
@@ -484,7 +484,7 @@ namespace ColorCombo
 
 		private void stickeyToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
-			MySettings.IconSetPath = curDir + "\\images\\set3\\";
+			MySettings.IconSetPath = curDir + "/images/set3/";
 			set1ToolStripMenuItem.Checked = false;
 			set2ToolStripMenuItem.Checked = false;
 			stickeyToolStripMenuItem.Checked = true;
@@ -497,7 +497,7 @@ namespace ColorCombo
 
 		private void oldIconsToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
-			MySettings.IconSetPath = curDir + "\\images\\set4\\";
+			MySettings.IconSetPath = curDir + "/images/set4/";
 			set1ToolStripMenuItem.Checked = false;
 			set2ToolStripMenuItem.Checked = false;
 			stickeyToolStripMenuItem.Checked = false;
@@ -510,7 +510,7 @@ namespace ColorCombo
 
 		private void smoothToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
-            MySettings.IconSetPath = curDir + "\\images\\set6\\";
+            MySettings.IconSetPath = curDir + "/images/set6/";
 			set1ToolStripMenuItem.Checked = false;
 			set2ToolStripMenuItem.Checked = false;
 			stickeyToolStripMenuItem.Checked = false;
@@ -579,6 +579,8 @@ namespace ColorCombo
 				notifyIcon1.Visible = true;
 			}
 		}
+		private const int WM_QUERYENDSESSION = 0x0011;
+		private const int WM_ENDSESSION = 0x0016;
 		[SecurityPermission(SecurityAction.LinkDemand, Flags=SecurityPermissionFlag.UnmanagedCode)]
 		protected override void WndProc(ref Message m)
 		{
