@@ -495,14 +495,14 @@ namespace ColorCombo
             // 
             groupBox7.Location = new Point(0, 210);
             groupBox7.Name = "groupBox7";
-            groupBox7.Size = new Size(800, 52);
+            groupBox7.Size = new Size(800, 64);
             groupBox7.Text = "Weather Alerts";
             groupBox7.Controls.Add(label28);
             groupBox7.Controls.Add(toolStripStatusLabel1);
             // 
             // label28
             // 
-            label28.Location = new Point(8, 22);
+            label28.Location = new Point(8, 30);
             label28.Name = "label28";
             label28.AutoSize = true;
             label28.Text = "Current Alerts:";
@@ -511,14 +511,14 @@ namespace ColorCombo
             // 
             toolStripStatusLabel1.Location = new Point(100, 14);
             toolStripStatusLabel1.Name = "toolStripStatusLabel1";
-            toolStripStatusLabel1.Size = new Size(690, 34);
+            toolStripStatusLabel1.Size = new Size(690, 46);
             toolStripStatusLabel1.Text = "";
             toolStripStatusLabel1.AutoSize = false;
             toolStripStatusLabel1.TextAlign = ContentAlignment.MiddleLeft;
             // 
             // groupBox6
             // 
-            groupBox6.Location = new Point(2, 264);
+            groupBox6.Location = new Point(2, 276);
             groupBox6.Name = "groupBox6";
             groupBox6.Size = new Size(156, 264);
             groupBox6.Text = "Today";
@@ -589,7 +589,7 @@ namespace ColorCombo
             // 
             // groupBox5
             // 
-            groupBox5.Location = new Point(162, 264);
+            groupBox5.Location = new Point(162, 276);
             groupBox5.Name = "groupBox5";
             groupBox5.Size = new Size(156, 264);
             groupBox5.Text = "";
@@ -677,7 +677,7 @@ namespace ColorCombo
             // 
             // groupBox4
             // 
-            groupBox4.Location = new Point(322, 264);
+            groupBox4.Location = new Point(322, 276);
             groupBox4.Name = "groupBox4";
             groupBox4.Size = new Size(156, 264);
             groupBox4.Text = "";
@@ -765,7 +765,7 @@ namespace ColorCombo
             // 
             // groupBox3
             // 
-            groupBox3.Location = new Point(482, 264);
+            groupBox3.Location = new Point(482, 276);
             groupBox3.Name = "groupBox3";
             groupBox3.Size = new Size(156, 264);
             groupBox3.Text = "";
@@ -853,7 +853,7 @@ namespace ColorCombo
             // 
             // groupbox2
             // 
-            groupbox2.Location = new Point(642, 264);
+            groupbox2.Location = new Point(642, 276);
             groupbox2.Name = "groupbox2";
             groupbox2.Size = new Size(156, 264);
             groupbox2.Text = "";
@@ -941,7 +941,7 @@ namespace ColorCombo
             // 
             // panel4
             // 
-            panel4.Location = new Point(0, 530);
+            panel4.Location = new Point(0, 542);
             panel4.Name = "panel4";
             panel4.Size = new Size(800, 46);
             panel4.Controls.Add(label20);
@@ -1058,7 +1058,7 @@ namespace ColorCombo
             // 
             // panel2
             // 
-            panel2.Location = new Point(0, 576);
+            panel2.Location = new Point(0, 588);
             panel2.Name = "panel2";
             panel2.Size = new Size(800, 36);
             panel2.Controls.Add(button1);
@@ -1089,6 +1089,7 @@ namespace ColorCombo
             button2.Size = new Size(80, 28);
             button2.Text = "Radar";
             button2.FlatStyle = FlatStyle.Flat;
+            button2.Click += button2_Click;
             // 
             // button3
             // 
@@ -1097,6 +1098,7 @@ namespace ColorCombo
             button3.Size = new Size(80, 28);
             button3.Text = "Setup";
             button3.FlatStyle = FlatStyle.Flat;
+            button3.Click += button3_Click;
             button3.MouseHover += button3_MouseHover;
             button3.MouseLeave += button3_MouseLeave;
             // 
@@ -1117,6 +1119,7 @@ namespace ColorCombo
             button6.Size = new Size(100, 28);
             button6.Text = "Alert Options";
             button6.FlatStyle = FlatStyle.Flat;
+            button6.Click += button6_Click;
             button6.MouseHover += button6_MouseHover;
             button6.MouseLeave += button6_MouseLeave;
             // 
@@ -1130,21 +1133,21 @@ namespace ColorCombo
             // 
             // progressBar1
             // 
-            progressBar1.Location = new Point(540, 8);
+            progressBar1.Location = new Point(530, 8);
             progressBar1.Name = "progressBar1";
-            progressBar1.Size = new Size(100, 20);
+            progressBar1.Size = new Size(80, 20);
             progressBar1.Step = 5;
             // 
             // label3
             // 
-            label3.Location = new Point(648, 11);
+            label3.Location = new Point(616, 11);
             label3.Name = "label3";
             label3.AutoSize = true;
             label3.Text = "Updated:";
             // 
             // lblTime
             // 
-            lblTime.Location = new Point(700, 11);
+            lblTime.Location = new Point(666, 11);
             lblTime.Name = "lblTime";
             lblTime.AutoSize = true;
             lblTime.Text = "";
@@ -1174,16 +1177,19 @@ namespace ColorCombo
             // 
             changeLocationToolStripMenuItem.Name = "changeLocationToolStripMenuItem";
             changeLocationToolStripMenuItem.Text = "Change Location";
+            changeLocationToolStripMenuItem.Click += changeLocationToolStripMenuItem_Click;
             // 
             // alertOptionsToolStripMenuItem
             // 
             alertOptionsToolStripMenuItem.Name = "alertOptionsToolStripMenuItem";
             alertOptionsToolStripMenuItem.Text = "Alert Options";
+            alertOptionsToolStripMenuItem.Click += alertOptionsToolStripMenuItem_Click;
             // 
             // viewCurrentRadarToolStripMenuItem
             // 
             viewCurrentRadarToolStripMenuItem.Name = "viewCurrentRadarToolStripMenuItem";
             viewCurrentRadarToolStripMenuItem.Text = "View Current Radar";
+            viewCurrentRadarToolStripMenuItem.Click += viewCurrentRadarToolStripMenuItem_Click;
             // 
             // temperatureFormatToolStripMenuItem
             // 
@@ -1305,7 +1311,7 @@ namespace ColorCombo
             // 
             AutoScaleMode = AutoScaleMode.None;
             BackColor = Color.White;
-            ClientSize = new Size(800, 612);
+            ClientSize = new Size(800, 624);
             Controls.Add(panel1);
             Controls.Add(panel9);
             Controls.Add(groupBox7);

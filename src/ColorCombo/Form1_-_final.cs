@@ -688,6 +688,41 @@ namespace ColorCombo
 			else return false;//allow it to continue
 		}
 
+		private void button3_Click(object sender, System.EventArgs e)
+		{
+			Setup form = new Setup();
+			DialogResult result = form.ShowDialog();
+			if(result == DialogResult.OK)
+			{
+				playSound = MySettings.Sounds;
+				File.Delete(dataSave);
+				if(UpdateWhileHidden())return;
+				button1.PerformClick();
+			}
+		}
+		private void changeLocationToolStripMenuItem_Click(object sender, System.EventArgs e)
+		{
+			button3_Click(sender, e);
+		}
+		private void alertOptionsToolStripMenuItem_Click(object sender, System.EventArgs e)
+		{
+			button3_Click(sender, e);
+		}
+		private void button6_Click(object sender, System.EventArgs e)
+		{
+			button3_Click(sender, e);
+		}
+		private void viewCurrentRadarToolStripMenuItem_Click(object sender, System.EventArgs e)
+		{
+			MySettings.RadarVisible = true;
+			Radar radar = new Radar();
+			radar.Show();
+		}
+		private void button2_Click(object sender, System.EventArgs e)
+		{
+			viewCurrentRadarToolStripMenuItem_Click(sender, e);
+		}
+
         /// <summary>
         /// Clean up any resources being used.
         /// </summary>

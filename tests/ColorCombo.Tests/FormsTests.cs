@@ -9,11 +9,6 @@ namespace ColorCombo.Tests
     [TestFixture]
     public class FormsTests : Harness
     {
-        private static T Child<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
-        }
-
         [Test]
         public void PopupShowsTheSavedValuesAndHidesOnClick()
         {

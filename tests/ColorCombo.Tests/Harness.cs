@@ -32,6 +32,11 @@ namespace ColorCombo.Tests
         {
             if (form == null) return;
             Set("systemShutdown", true);
+            foreach (var name in new[] { "BWgetWeatherData", "BWcheckForInternetConnection", "backgroundWorker1" })
+            {
+                var worker = Get<System.ComponentModel.BackgroundWorker>(name);
+                Pump(() => !worker.IsBusy);
+            }
             form.Dispose();
             form = null;
         }
@@ -84,9 +89,10 @@ namespace ColorCombo.Tests
 
         /// <summary>
         /// Runs the action; each modal form that appears meanwhile is handed to answer, which
-        /// closes it. Returns the titles of the modal forms seen, in order.
+        /// closes it and returns true, or returns false to be asked again. Returns the titles of
+        /// the modal forms answered, in order.
         /// </summary>
-        protected static string[] Answering(Action action, Action<Form> answer)
+        protected static string[] Answering(Action action, Func<Form, bool> answer)
         {
             var seen = new System.Collections.Generic.List<string>();
             var timer = new System.Windows.Forms.Timer { Interval = 200 };
@@ -94,8 +100,7 @@ namespace ColorCombo.Tests
             {
                 foreach (var modal in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
                 {
-                    seen.Add(modal.Text);
-                    answer(modal);
+                    if (answer(modal)) seen.Add(modal.Text);
                 }
             };
             timer.Start();
@@ -111,9 +116,15 @@ namespace ColorCombo.Tests
             return seen.ToArray();
         }
 
-        protected static void Close(Form dialog)
+        protected static bool Close(Form dialog)
         {
             dialog.Close();
+            return true;
+        }
+
+        protected static T Child<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
         }
 
         /// <summary>A new main window, before Load, once its connection check has ended.</summary>

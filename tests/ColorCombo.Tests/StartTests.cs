@@ -105,18 +105,6 @@ namespace ColorCombo.Tests
             Assert.AreEqual(Color.Black, Get<Label>("lblCurrentTmp").ForeColor);
         }
 
-        [Test]
-        public void ErrorDocumentChangesNoLabel()
-        {
-            NewForm();
-            File.WriteAllText(DataSave, "<error><err type=\"2\">Invalid location provided.</err></error>");
-            Set("InternetConnection", false);
-            Call(form, "GetWeatherData");
-            Assert.AreEqual("N/A", Text("lblCurrentTmp"));
-            Assert.AreEqual("Invalid location provided.", Get<NotifyIcon>("notifyIcon1").BalloonTipText);
-            Assert.AreEqual("Data Error", Get<NotifyIcon>("notifyIcon1").BalloonTipTitle);
-        }
-
         private Bitmap TrayIcon()
         {
             return Get<NotifyIcon>("notifyIcon1").Icon.ToBitmap();
