@@ -579,6 +579,17 @@ namespace ColorCombo
             UpdateTaskBar();
         }
 
+        private void MoonTimer_Tick(System.Object sender, System.EventArgs e)
+        {
+            SetMoonPic();
+        }
+
+        private void popTimer_Tick(System.Object sender, System.EventArgs e)
+        {
+            popTimer.Enabled = false;
+            if (!pop.Visible) pop.Show();
+        }
+
         /// <summary>
         /// Each tick flips warningico between 0 and 1, which alternates the warning icon and the
         /// temperature icon. warnSound counts down and replays the alarm every 120 ticks while the

@@ -515,6 +515,7 @@ namespace ColorCombo
             toolStripStatusLabel1.Text = "";
             toolStripStatusLabel1.AutoSize = false;
             toolStripStatusLabel1.TextAlign = ContentAlignment.MiddleLeft;
+            toolStripStatusLabel1.Click += toolStripStatusLabel1_Click;
             // 
             // groupBox6
             // 
@@ -971,6 +972,7 @@ namespace ColorCombo
             Link1.AutoSize = true;
             Link1.Text = "";
             Link1.Cursor = Cursors.Hand;
+            Link1.Click += Link1_Click;
             // 
             // Link2
             // 
@@ -979,6 +981,7 @@ namespace ColorCombo
             Link2.AutoSize = true;
             Link2.Text = "";
             Link2.Cursor = Cursors.Hand;
+            Link2.Click += Link2_Click;
             // 
             // Link3
             // 
@@ -987,6 +990,7 @@ namespace ColorCombo
             Link3.AutoSize = true;
             Link3.Text = "";
             Link3.Cursor = Cursors.Hand;
+            Link3.Click += Link3_Click;
             // 
             // Link4
             // 
@@ -995,6 +999,7 @@ namespace ColorCombo
             Link4.AutoSize = true;
             Link4.Text = "";
             Link4.Cursor = Cursors.Hand;
+            Link4.Click += Link4_Click;
             // 
             // label23
             // 
@@ -1109,6 +1114,7 @@ namespace ColorCombo
             button4.Size = new Size(80, 28);
             button4.Text = "Alerts";
             button4.FlatStyle = FlatStyle.Flat;
+            button4.Click += button4_Click;
             button4.MouseHover += button4_MouseHover;
             button4.MouseLeave += button4_MouseLeave;
             // 
@@ -1130,6 +1136,7 @@ namespace ColorCombo
             button5.Size = new Size(80, 28);
             button5.Text = "Hide";
             button5.FlatStyle = FlatStyle.Flat;
+            button5.Click += button5_Click;
             // 
             // progressBar1
             // 
@@ -1158,6 +1165,8 @@ namespace ColorCombo
             notifyIcon1.Text = "Weather Center";
             notifyIcon1.Visible = true;
             notifyIcon1.MouseMove += notifyIcon1_MouseMove;
+            notifyIcon1.MouseClick += notifyIcon1_MouseClick;
+            notifyIcon1.MouseDoubleClick += notifyIcon1_MouseDoubleClick;
             // 
             // contextMenuStrip1
             // 
@@ -1168,6 +1177,7 @@ namespace ColorCombo
             // 
             openWeatherCenterToolStripMenuItem.Name = "openWeatherCenterToolStripMenuItem";
             openWeatherCenterToolStripMenuItem.Text = "Open";
+            openWeatherCenterToolStripMenuItem.Click += openWeatherCenterToolStripMenuItem_Click;
             // 
             // toolStripSeparator1
             // 
@@ -1256,6 +1266,7 @@ namespace ColorCombo
             // 
             changeTemperatureFontToolStripMenuItem.Name = "changeTemperatureFontToolStripMenuItem";
             changeTemperatureFontToolStripMenuItem.Text = "Change Temperature Font";
+            changeTemperatureFontToolStripMenuItem.Click += changeTemperatureFontToolStripMenuItem_Click;
             // 
             // toolStripComboBox1
             // 
@@ -1286,17 +1297,20 @@ namespace ColorCombo
             // 
             toolStripMenuItem1.Name = "toolStripMenuItem1";
             toolStripMenuItem1.Text = "Exit";
+            toolStripMenuItem1.Click += toolStripMenuItem1_Click;
             // 
             // timers and workers
             // 
             timer1.Interval = 300000;
             timer1.Tick += timer1_Tick;
             MoonTimer.Interval = 60000;
+            MoonTimer.Tick += MoonTimer_Tick;
             timer2.Interval = 500;
             timer2.Tick += timer2_Tick;
             timer4.Interval = 1000;
             timer4.Tick += timer4_Tick;
             popTimer.Interval = 1000;
+            popTimer.Tick += popTimer_Tick;
             backgroundWorker1.WorkerSupportsCancellation = true;
             backgroundWorker1.DoWork += backgroundWorker1_DoWork;
             backgroundWorker1.RunWorkerCompleted += backgroundWorker1_RunWorkerCompleted;

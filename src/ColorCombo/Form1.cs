@@ -509,6 +509,26 @@ namespace ColorCombo
                 "?prod=xoap&par=YOUR_PARTNER_ID");
         }
 
+        private void Link1_Click(object sender, EventArgs e)
+        {
+            System.Diagnostics.Process.Start(mlink1);
+        }
+
+        private void Link2_Click(object sender, EventArgs e)
+        {
+            System.Diagnostics.Process.Start(mlink2);
+        }
+
+        private void Link3_Click(object sender, EventArgs e)
+        {
+            System.Diagnostics.Process.Start(mlink3);
+        }
+
+        private void Link4_Click(object sender, EventArgs e)
+        {
+            System.Diagnostics.Process.Start(mlink4);
+        }
+
         /// <summary>
         /// Centres a label horizontally within a width of mObj pixels and keeps its Y position. For
         /// example, mObj 100 and a label width of 40 give 50 - 20 = 30.

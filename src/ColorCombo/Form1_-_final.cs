@@ -52,6 +52,28 @@ namespace ColorCombo
 				popTimer.Enabled = true;
 			}
 		}
+		private void notifyIcon1_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
+		{
+			if(autoPopup || e.Button != MouseButtons.Left)return;
+			if(!pop.Visible)pop.Show();
+		}
+		private void notifyIcon1_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
+		{
+			ShowForm();
+		}
+		private void openWeatherCenterToolStripMenuItem_Click(object sender, System.EventArgs e)
+		{
+			ShowForm();
+		}
+		private void button5_Click(object sender, System.EventArgs e)
+		{
+			HideForm();
+		}
+		private void toolStripMenuItem1_Click(object sender, System.EventArgs e)
+		{
+			systemShutdown = true;
+			Application.Exit();
+		}
 		private void automaticToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			autoPopup = true;
@@ -79,6 +101,8 @@ namespace ColorCombo
 			{
 				objSpeech.Rate = MySettings.VoiceSpeed; 
 				objSpeech.Volume = MySettings.VoiceVolume; 
+				Speak_Text = lblLocalTime.Text + " " + MySettings.LocationName + ". The temperature is " + lblCurrentTmp.Text + ".";
+				if(!backgroundWorker1.IsBusy)backgroundWorker1.RunWorkerAsync();
 			}						
 		}
 		private void showPowerUsageToolStripMenuItem_Click(object sender, System.EventArgs e)
@@ -721,6 +745,26 @@ namespace ColorCombo
 		private void button2_Click(object sender, System.EventArgs e)
 		{
 			viewCurrentRadarToolStripMenuItem_Click(sender, e);
+		}
+		private void toolStripStatusLabel1_Click(object sender, System.EventArgs e)
+		{
+			if(MySettings.AlertTitle.Length == 0)return;
+			Process.Start((mySettingsPath + "alerts.htm").Replace('\\', '/'));
+		}
+		private void button4_Click(object sender, System.EventArgs e)
+		{
+			toolStripStatusLabel1_Click(sender, e);
+		}
+		private void changeTemperatureFontToolStripMenuItem_Click(object sender, System.EventArgs e)
+		{
+			FontDialog fontDialog = new FontDialog();
+			fontDialog.Font = MySettings.myFont;
+			if(fontDialog.ShowDialog() == DialogResult.OK)
+			{
+				MySettings.myFont = fontDialog.Font;
+				MySettings.Save();
+				UpdateTaskBar();
+			}
 		}
 
         /// <summary>

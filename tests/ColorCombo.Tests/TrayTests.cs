@@ -1,0 +1,155 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using NUnit.Framework;
+
+namespace ColorCombo.Tests
+{
+    /// <summary>The tray icon's popup, the window's tray life, the font, speech and MoonTimer.</summary>
+    [TestFixture]
+    public class TrayTests : Harness
+    {
+        private Popup Pop
+        {
+            get { return Get<Popup>("pop"); }
+        }
+
+        private static readonly MouseEventArgs LeftClick = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+
+        [Test]
+        public void HoverShowsThePopupThroughPopTimerInAutomaticMode()
+        {
+            MySettings.PopTemp = "35°F";
+            NewForm();
+            Call(form, "Form1_Load");
+            Call(form, "notifyIcon1_MouseClick", null, LeftClick);
+            Assert.IsFalse(Pop.Visible);
+            Call(form, "notifyIcon1_MouseMove", null, LeftClick);
+            Assert.IsTrue(Pump(() => Pop.Visible, 5));
+            Assert.IsFalse(Get<Timer>("popTimer").Enabled);
+            Assert.IsTrue(MySettings.AtaGlanceVisable);
+        }
+
+        [Test]
+        public void LeftClickShowsThePopupInManualMode()
+        {
+            MySettings.autoPopup = false;
+            NewForm();
+            Call(form, "Form1_Load");
+            Call(form, "notifyIcon1_MouseMove", null, LeftClick);
+            Assert.IsFalse(Get<Timer>("popTimer").Enabled);
+            Call(form, "notifyIcon1_MouseClick", null, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
+            Assert.IsFalse(Pop.Visible);
+            Call(form, "notifyIcon1_MouseClick", null, LeftClick);
+            Assert.IsTrue(Pop.Visible);
+        }
+
+        /// <summary>
+        /// Mono asks the window manager to minimise the shown window and reads its state back
+        /// from the X server, where a window kept off the taskbar stays normal; so the window is
+        /// not shown here, and the handlers' own states are read.
+        /// </summary>
+        [Test]
+        public void OpenHideAndCloseMoveTheWindowToAndFromTheTray()
+        {
+            MySettings.Location = "New York, NY";
+            NewForm();
+            Set("OSversion", "7");
+            Call(form, "openWeatherCenterToolStripMenuItem_Click");
+            Assert.AreEqual(FormWindowState.Normal, form.WindowState);
+            Assert.IsTrue(form.ShowInTaskbar);
+
+            Call(form, "button5_Click");
+            Assert.AreEqual(FormWindowState.Minimized, form.WindowState);
+            Assert.IsFalse(form.ShowInTaskbar);
+            Assert.IsTrue(Get<NotifyIcon>("notifyIcon1").Visible);
+
+            Call(form, "notifyIcon1_MouseDoubleClick", null, LeftClick);
+            Assert.AreEqual(FormWindowState.Normal, form.WindowState);
+
+            var closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
+            Call(form, "Form1_FormClosing", null, closing);
+            Assert.IsTrue(closing.Cancel);
+            Assert.AreEqual(FormWindowState.Minimized, form.WindowState);
+            Assert.IsFalse(form.ShowInTaskbar);
+        }
+
+        [Test]
+        public void ExitClosesTheProgram()
+        {
+            MySettings.Location = "New York, NY";
+            NewForm();
+            form.Show();
+            var pop = Pop;
+            Call(form, "toolStripMenuItem1_Click");
+            Pump(() => form.IsDisposed, 5);
+            Assert.IsTrue(form.IsDisposed);
+            Assert.IsTrue(pop.IsDisposed);
+            form = null;
+        }
+
+        [Test]
+        public void ChosenFontIsStoredAndDrawn()
+        {
+            NewForm();
+            Get<Label>("lblCurrentTmp").Text = "35°F";
+            var seen = Answering(() => Call(form, "changeTemperatureFontToolStripMenuItem_Click"), dialog =>
+            {
+                var sizes = dialog.Controls.OfType<ListBox>().First(list => list.Text == "8");
+                sizes.SelectedItem = "12";
+                dialog.Controls.OfType<Button>().Single(button => button.Text == "OK").PerformClick();
+                return true;
+            });
+            Assert.AreEqual(1, seen.Length);
+            Assert.AreEqual(12, MySettings.myFont.Size);
+            Assert.IsNotNull(Get<NotifyIcon>("notifyIcon1").Icon);
+        }
+
+        [Test]
+        public void SpeakingSaysTheTimeAndTemperatureIntoTheWaveFile()
+        {
+            string wav = Path.Combine(Path.GetTempPath(), "speech-test.wav");
+            File.Delete(wav);
+            Environment.SetEnvironmentVariable("SPEECH_WAV", wav);
+            try
+            {
+                MySettings.LocationName = "New York, NY";
+                NewForm();
+                Get<Label>("lblCurrentTmp").Text = "35°F";
+                Get<Label>("lblLocalTime").Text = "Local Time 1:21 PM in";
+                var seen = Answering(() => Call(form, "speakTimeAndTemperatureToolStripMenuItem_Click"), dialog =>
+                {
+                    Child<TrackBar>(dialog, "trackBar1").Value = 2;
+                    Child<Button>(dialog, "button1").PerformClick();
+                    return true;
+                });
+                Assert.AreEqual(1, seen.Length);
+                Assert.AreEqual("Local Time 1:21 PM in New York, NY. The temperature is 35°F.", Get<string>("Speak_Text"));
+                Assert.AreEqual(2, MySettings.VoiceSpeed);
+                Assert.IsTrue(Pump(() => Get<string>("Speak_Text") == null));
+                Assert.Greater(new FileInfo(wav).Length, 8000);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("SPEECH_WAV", null);
+            }
+        }
+
+        [Test]
+        public void MoonTimerUpdatesTheCountdown()
+        {
+            NewForm();
+            MySettings.TimeZoneHour = "0";
+            MySettings.TineZoneMin = "0";
+            Get<Label>("lblSunRise").Text = "12:00 AM";
+            Get<Label>("lblSunSet").Text = "11:59 PM";
+            Set("myIconSetPath", MySettings.IconSetPath);
+            var moonTimer = Get<Timer>("MoonTimer");
+            moonTimer.Interval = 50;
+            moonTimer.Enabled = true;
+            Assert.IsTrue(Pump(() => Text("label4").StartsWith("Sunset in:"), 5));
+        }
+    }
+}
