@@ -626,15 +626,17 @@ namespace ColorCombo
 		{
 			if(MySettings.Location.Length == 0 && OSversion == "7")
 			{
-				ShowInTaskbar = true;
 				WindowState = FormWindowState.Normal;
+				ShowInTaskbar = true;
 			}
 			else
 			{
-			if(WindowState != FormWindowState.Normal && OSversion == "7")
+			// Mono reads a window hidden to the tray back as Normal, so being off the taskbar marks it;
+			// it is made Normal before ShowInTaskbar makes its handle again, or it comes back minimised.
+			if((WindowState != FormWindowState.Normal || !ShowInTaskbar) && OSversion == "7")
 				{
-					ShowInTaskbar = true;
 					WindowState = FormWindowState.Normal;
+					ShowInTaskbar = true;
 				}
 			}
 			if(MySettings.Location.Length == 0 && OSversion != "7")

@@ -47,33 +47,34 @@ namespace ColorCombo.Tests
         }
 
         /// <summary>
-        /// Mono asks the window manager to minimise the shown window and reads its state back
-        /// from the X server, where a window kept off the taskbar stays normal; so the window is
-        /// not shown here, and the handlers' own states are read.
+        /// The window is shown. Mono reads a window sent to the tray back as Normal (here, with no
+        /// window manager, it stays mapped), so being off the taskbar is what marks it as hidden.
         /// </summary>
         [Test]
         public void OpenHideAndCloseMoveTheWindowToAndFromTheTray()
         {
             MySettings.Location = "New York, NY";
             NewForm();
+            form.Show();
             Set("OSversion", "7");
             Call(form, "openWeatherCenterToolStripMenuItem_Click");
             Assert.AreEqual(FormWindowState.Normal, form.WindowState);
             Assert.IsTrue(form.ShowInTaskbar);
 
             Call(form, "button5_Click");
-            Assert.AreEqual(FormWindowState.Minimized, form.WindowState);
             Assert.IsFalse(form.ShowInTaskbar);
             Assert.IsTrue(Get<NotifyIcon>("notifyIcon1").Visible);
 
             Call(form, "notifyIcon1_MouseDoubleClick", null, LeftClick);
             Assert.AreEqual(FormWindowState.Normal, form.WindowState);
+            Assert.IsTrue(form.ShowInTaskbar);
 
             var closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
             Call(form, "Form1_FormClosing", null, closing);
             Assert.IsTrue(closing.Cancel);
-            Assert.AreEqual(FormWindowState.Minimized, form.WindowState);
             Assert.IsFalse(form.ShowInTaskbar);
+            Call(form, "openWeatherCenterToolStripMenuItem_Click");
+            Assert.IsTrue(form.ShowInTaskbar);
         }
 
         [Test]
