@@ -1094,7 +1094,7 @@ namespace ColorCombo
             button2.Size = new Size(80, 28);
             button2.Text = "Radar";
             button2.FlatStyle = FlatStyle.Flat;
-            button2.Click += button2_Click;
+            button2.Click += viewCurrentRadarToolStripMenuItem_Click;
             // 
             // button3
             // 
@@ -1114,7 +1114,7 @@ namespace ColorCombo
             button4.Size = new Size(80, 28);
             button4.Text = "Alerts";
             button4.FlatStyle = FlatStyle.Flat;
-            button4.Click += button4_Click;
+            button4.Click += toolStripStatusLabel1_Click;
             button4.MouseHover += button4_MouseHover;
             button4.MouseLeave += button4_MouseLeave;
             // 
@@ -1125,7 +1125,7 @@ namespace ColorCombo
             button6.Size = new Size(100, 28);
             button6.Text = "Alert Options";
             button6.FlatStyle = FlatStyle.Flat;
-            button6.Click += button6_Click;
+            button6.Click += button3_Click;
             button6.MouseHover += button6_MouseHover;
             button6.MouseLeave += button6_MouseLeave;
             // 
@@ -1187,13 +1187,13 @@ namespace ColorCombo
             // 
             changeLocationToolStripMenuItem.Name = "changeLocationToolStripMenuItem";
             changeLocationToolStripMenuItem.Text = "Change Location";
-            changeLocationToolStripMenuItem.Click += changeLocationToolStripMenuItem_Click;
+            changeLocationToolStripMenuItem.Click += button3_Click;
             // 
             // alertOptionsToolStripMenuItem
             // 
             alertOptionsToolStripMenuItem.Name = "alertOptionsToolStripMenuItem";
             alertOptionsToolStripMenuItem.Text = "Alert Options";
-            alertOptionsToolStripMenuItem.Click += alertOptionsToolStripMenuItem_Click;
+            alertOptionsToolStripMenuItem.Click += button3_Click;
             // 
             // viewCurrentRadarToolStripMenuItem
             // 

@@ -726,36 +726,16 @@ namespace ColorCombo
 				button1.PerformClick();
 			}
 		}
-		private void changeLocationToolStripMenuItem_Click(object sender, System.EventArgs e)
-		{
-			button3_Click(sender, e);
-		}
-		private void alertOptionsToolStripMenuItem_Click(object sender, System.EventArgs e)
-		{
-			button3_Click(sender, e);
-		}
-		private void button6_Click(object sender, System.EventArgs e)
-		{
-			button3_Click(sender, e);
-		}
 		private void viewCurrentRadarToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			MySettings.RadarVisible = true;
 			Radar radar = new Radar();
 			radar.Show();
 		}
-		private void button2_Click(object sender, System.EventArgs e)
-		{
-			viewCurrentRadarToolStripMenuItem_Click(sender, e);
-		}
 		private void toolStripStatusLabel1_Click(object sender, System.EventArgs e)
 		{
 			if(MySettings.AlertTitle.Length == 0)return;
 			Process.Start((mySettingsPath + "alerts.htm").Replace('\\', '/'));
-		}
-		private void button4_Click(object sender, System.EventArgs e)
-		{
-			toolStripStatusLabel1_Click(sender, e);
 		}
 		private void changeTemperatureFontToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
