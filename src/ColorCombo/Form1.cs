@@ -247,6 +247,8 @@ namespace ColorCombo
 
         private void Form1_Load(object sender, EventArgs e)
         {
+            // Mono raises Load again each time the handle is made anew (ShowInTaskbar); run once.
+            Load -= Form1_Load;
             if (
                 MySettings.Fahrenheight == false &&
                 MySettings.Celsius == false

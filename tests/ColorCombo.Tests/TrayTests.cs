@@ -49,6 +49,7 @@ namespace ColorCombo.Tests
         /// <summary>
         /// The window is shown. Mono reads a window sent to the tray back as Normal (here, with no
         /// window manager, it stays mapped), so being off the taskbar is what marks it as hidden.
+        /// Load runs once, although Mono raises it again each time the handle is made anew.
         /// </summary>
         [Test]
         public void OpenHideAndCloseMoveTheWindowToAndFromTheTray()
@@ -56,6 +57,7 @@ namespace ColorCombo.Tests
             MySettings.Location = "New York, NY";
             NewForm();
             form.Show();
+            string settingsPath = Get<string>("mySettingsPath");
             Set("OSversion", "7");
             Call(form, "openWeatherCenterToolStripMenuItem_Click");
             Assert.AreEqual(FormWindowState.Normal, form.WindowState);
@@ -75,6 +77,7 @@ namespace ColorCombo.Tests
             Assert.IsFalse(form.ShowInTaskbar);
             Call(form, "openWeatherCenterToolStripMenuItem_Click");
             Assert.IsTrue(form.ShowInTaskbar);
+            Assert.AreEqual(settingsPath, Get<string>("mySettingsPath"));
         }
 
         [Test]
