@@ -222,7 +222,7 @@ namespace ColorCombo
             // 
             // label32
             // 
-            label32.Location = new Point(10, 84);
+            label32.Location = new Point(10, 106);
             label32.Name = "label32";
             label32.AutoSize = true;
             label32.Text = "";
@@ -230,7 +230,7 @@ namespace ColorCombo
             // 
             // lblLocalTime
             // 
-            lblLocalTime.Location = new Point(10, 106);
+            lblLocalTime.Location = new Point(10, 84);
             lblLocalTime.Name = "lblLocalTime";
             lblLocalTime.AutoSize = true;
             lblLocalTime.Text = "Local Time";

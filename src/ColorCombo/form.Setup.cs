@@ -6,8 +6,7 @@ using ColorCombo.Properties;
 namespace ColorCombo
 {
     /// <summary>
-    /// The location and alert options. OK saves them and asks for the place's time zone to be
-    /// worked out again; Cancel changes nothing.
+    /// The location and alert options. OK saves them; Cancel changes nothing.
     /// </summary>
     public class Setup : Form
     {
@@ -208,7 +207,6 @@ namespace ColorCombo
             MySettings.doAmberAlerts = checkBox2.Checked;
             MySettings.showWarningIcon = checkBox3.Checked;
             MySettings.Sounds = checkBox4.Checked;
-            MySettings.DoTimeZone = true;
             MySettings.Save();
             DialogResult = DialogResult.OK;
         }

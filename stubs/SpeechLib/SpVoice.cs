@@ -9,9 +9,7 @@ namespace SpeechLib
     [Flags]
     public enum SpeechVoiceSpeakFlags
     {
-        SVSFDefault = 0,
-        SVSFlagsAsync = 1,
-        SVSFPurgeBeforeSpeak = 2
+        SVSFlagsAsync = 1
     }
 
     public interface SpVoice
@@ -34,8 +32,6 @@ namespace SpeechLib
 
         public int Speak(string Text, SpeechVoiceSpeakFlags Flags)
         {
-            if ((Flags & SpeechVoiceSpeakFlags.SVSFPurgeBeforeSpeak) != 0 && speaking != null && !speaking.HasExited)
-                speaking.Kill();
             // SAPI's rate doubles speed ten steps up and halves it ten steps down; espeak-ng
             // speaks 175 words a minute by default and takes its amplitude from 0 to 200.
             int wordsPerMinute = (int)Math.Round(175 * Math.Pow(2, Rate / 10.0));
@@ -50,19 +46,13 @@ namespace SpeechLib
             speaking = Process.Start(info);
             speaking.StandardInput.Write(Text);
             speaking.StandardInput.Close();
-            if ((Flags & SpeechVoiceSpeakFlags.SVSFlagsAsync) == 0) speaking.WaitForExit();
             return 1;
         }
 
         public bool WaitUntilDone(int msTimeout)
         {
-            if (speaking == null) return true;
-            if (msTimeout < 0)
-            {
-                speaking.WaitForExit();
-                return true;
-            }
-            return speaking.WaitForExit(msTimeout);
+            speaking.WaitForExit();
+            return true;
         }
     }
 }

@@ -51,9 +51,7 @@ namespace WeatherServer
             string body = null;
             if (path.StartsWith("/weather/local/"))
             {
-                int days;
-                if (!int.TryParse(context.Request.QueryString["dayf"], out days)) days = 0;
-                body = Weather(path.Substring("/weather/local/".Length), days);
+                body = Weather(path.Substring("/weather/local/".Length), int.Parse(context.Request.QueryString["dayf"]));
             }
             else if (path.StartsWith("/alerts/") && path.EndsWith(".cap"))
                 body = Alerts(path.Substring(8, path.Length - 12));
@@ -103,7 +101,6 @@ namespace WeatherServer
                 day.SetAttribute("dt", date.ToString("MMM d", CultureInfo.InvariantCulture));
                 d++;
             }
-            if (days == 0) doc.DocumentElement.RemoveChild(dayf);
             return doc.OuterXml;
         }
 

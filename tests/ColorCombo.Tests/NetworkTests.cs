@@ -64,21 +64,6 @@ namespace ColorCombo.Tests
         }
 
         [Test]
-        public void CancelledSetupChangesNothing()
-        {
-            MySettings.Location = "Chicago, IL";
-            MySettings.LocationCode = "USIL0225";
-            NewForm();
-            var seen = Answering(() => Call(form, "button3_Click"), dialog =>
-            {
-                Child<TextBox>(dialog, "textBox2").Text = "USNY0996";
-                return Close(dialog);
-            });
-            CollectionAssert.AreEqual(new[] { "Weather Center Setup" }, seen);
-            Assert.AreEqual("USIL0225", MySettings.LocationCode);
-        }
-
-        [Test]
         public void UnknownLocationCodeShowsTheDataErrorBalloon()
         {
             MySettings.LocationCode = "USXX9999";

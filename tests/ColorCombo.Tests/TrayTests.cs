@@ -7,7 +7,10 @@ using NUnit.Framework;
 
 namespace ColorCombo.Tests
 {
-    /// <summary>The tray icon's popup, the window's tray life, the font, speech and MoonTimer.</summary>
+    /// <summary>
+    /// The tray icon's popup, the window's tray life, the temperature's font and position, speech,
+    /// the power label and MoonTimer.
+    /// </summary>
     [TestFixture]
     public class TrayTests : Harness
     {
@@ -22,6 +25,8 @@ namespace ColorCombo.Tests
         public void HoverShowsThePopupThroughPopTimerInAutomaticMode()
         {
             MySettings.PopTemp = "35°F";
+            MySettings.PopBackground = Color.Black;
+            MySettings.PopPicture = Dir + "/images/set1/30.png";
             NewForm();
             Call(form, "Form1_Load");
             Call(form, "notifyIcon1_MouseClick", null, LeftClick);
@@ -30,6 +35,11 @@ namespace ColorCombo.Tests
             Assert.IsTrue(Pump(() => Pop.Visible, 5));
             Assert.IsFalse(Get<Timer>("popTimer").Enabled);
             Assert.IsTrue(MySettings.AtaGlanceVisable);
+            StringAssert.Contains("Temperature: 35°F", Child<Label>(Pop, "label2").Text);
+            Assert.AreEqual(Color.Black, Pop.BackColor);
+            Assert.IsNotNull(Child<PictureBox>(Pop, "pictureBox1").Image);
+            var area = Screen.PrimaryScreen.WorkingArea;
+            Assert.AreEqual(new Point(area.Right - Pop.Width, area.Bottom - Pop.Height), Pop.Location);
         }
 
         [Test]
@@ -44,6 +54,9 @@ namespace ColorCombo.Tests
             Assert.IsFalse(Pop.Visible);
             Call(form, "notifyIcon1_MouseClick", null, LeftClick);
             Assert.IsTrue(Pop.Visible);
+            Call(Pop, "Popup_Click", Pop, EventArgs.Empty);
+            Assert.IsFalse(Pop.Visible);
+            Assert.IsFalse(MySettings.AtaGlanceVisable);
         }
 
         /// <summary>
@@ -112,6 +125,36 @@ namespace ColorCombo.Tests
         }
 
         [Test]
+        public void AdjustingTheTemperatureIconStoresItsPosition()
+        {
+            MySettings.tempX = 2;
+            NewForm();
+            Get<Label>("lblCurrentTmp").Text = "35°F";
+            string shown = null;
+            decimal startX = 0;
+            bool moving = false;
+            var seen = Answering(() => Call(form, "adjustTemperatureIconToolStripMenuItem_Click"), dialog =>
+            {
+                shown = Child<Label>(dialog, "label1").Text;
+                moving = MySettings.MovingTemp;
+                var x = Child<NumericUpDown>(dialog, "numericUpDown1");
+                startX = x.Value;
+                x.Value = -3;
+                Child<NumericUpDown>(dialog, "numericUpDown2").Value = 4;
+                Child<Button>(dialog, "button1").PerformClick();
+                return true;
+            });
+            Assert.AreEqual(1, seen.Length);
+            StringAssert.Contains("35°F", shown);
+            Assert.IsTrue(moving);
+            Assert.AreEqual(2, startX);
+            Assert.AreEqual(-3, MySettings.tempX);
+            Assert.AreEqual(4, MySettings.TempY);
+            Assert.IsFalse(MySettings.MovingTemp);
+            Assert.IsFalse(Get<Timer>("timer2").Enabled);
+        }
+
+        [Test]
         public void SpeakingSaysTheTimeAndTemperatureIntoTheWaveFile()
         {
             string wav = Path.Combine(Path.GetTempPath(), "speech-test.wav");
@@ -120,18 +163,33 @@ namespace ColorCombo.Tests
             try
             {
                 MySettings.LocationName = "New York, NY";
+                MySettings.VoiceSpeed = 3;
                 NewForm();
                 Get<Label>("lblCurrentTmp").Text = "35°F";
                 Get<Label>("lblLocalTime").Text = "Local Time 1:21 PM in";
+                Answering(() => Call(form, "speakTimeAndTemperatureToolStripMenuItem_Click"), dialog =>
+                {
+                    Child<TrackBar>(dialog, "trackBar1").Value = -4;
+                    return Close(dialog);
+                });
+                Assert.IsNull(Get<string>("Speak_Text"));
+                Assert.AreEqual(3, MySettings.VoiceSpeed);
+
+                int shownSpeed = 0;
                 var seen = Answering(() => Call(form, "speakTimeAndTemperatureToolStripMenuItem_Click"), dialog =>
                 {
-                    Child<TrackBar>(dialog, "trackBar1").Value = 2;
+                    var speed = Child<TrackBar>(dialog, "trackBar1");
+                    shownSpeed = speed.Value;
+                    speed.Value = 2;
+                    Child<TrackBar>(dialog, "trackBar2").Value = 50;
                     Child<Button>(dialog, "button1").PerformClick();
                     return true;
                 });
                 Assert.AreEqual(1, seen.Length);
+                Assert.AreEqual(3, shownSpeed);
                 Assert.AreEqual("Local Time 1:21 PM in New York, NY. The temperature is 35°F.", Get<string>("Speak_Text"));
                 Assert.AreEqual(2, MySettings.VoiceSpeed);
+                Assert.AreEqual(50, MySettings.VoiceVolume);
                 Assert.IsTrue(Pump(() => Get<string>("Speak_Text") == null));
                 Assert.Greater(new FileInfo(wav).Length, 8000);
             }
@@ -142,13 +200,30 @@ namespace ColorCombo.Tests
         }
 
         [Test]
+        public void ShowPowerUsageHidesAndShowsThePowerLabel()
+        {
+            MySettings.Location = "New York, NY";
+            NewForm();
+            form.Show();
+            var item = Get<ToolStripMenuItem>("showPowerUsageToolStripMenuItem");
+            item.PerformClick();
+            Assert.IsFalse(Get<Control>("label10").Visible);
+            Assert.IsFalse(MySettings.showPower);
+            item.PerformClick();
+            Assert.IsTrue(Get<Control>("label10").Visible);
+            Assert.IsTrue(MySettings.showPower);
+        }
+
+        /// <summary>The place's time zone makes its local time noon, between sunrise and sunset.</summary>
+        [Test]
         public void MoonTimerUpdatesTheCountdown()
         {
             NewForm();
-            MySettings.TimeZoneHour = "0";
-            MySettings.TineZoneMin = "0";
-            Get<Label>("lblSunRise").Text = "12:00 AM";
-            Get<Label>("lblSunSet").Text = "11:59 PM";
+            DateTime now = DateTime.UtcNow;
+            MySettings.TimeZoneHour = (12 - now.Hour).ToString();
+            MySettings.TineZoneMin = (-now.Minute).ToString();
+            Get<Label>("lblSunRise").Text = "6:00 AM";
+            Get<Label>("lblSunSet").Text = "6:00 PM";
             Set("myIconSetPath", MySettings.IconSetPath);
             var moonTimer = Get<Timer>("MoonTimer");
             moonTimer.Interval = 50;
