@@ -180,6 +180,17 @@ namespace ColorCombo.Tests
             Assert.IsNotNull(Get<PictureBox>("PicMoon").Image);
         }
 
+        [Test]
+        public void MoonTimerUpdatesTheCountdown()
+        {
+            NewForm();
+            LocalHourIs(12);
+            var moonTimer = Get<Timer>("MoonTimer");
+            moonTimer.Interval = 50;
+            moonTimer.Enabled = true;
+            Assert.IsTrue(Pump(() => Text("label4").StartsWith("Sunset in:"), 5));
+        }
+
         [TestCase("NY", "okx", "http://www.erh.noaa.gov/er/okx")]
         [TestCase("NY", "buf", "http://www.erh.noaa.gov/buf")]
         [TestCase("DC", "", "http://www.erh.noaa.gov/er/lwx")]

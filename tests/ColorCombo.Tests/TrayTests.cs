@@ -8,8 +8,8 @@ using NUnit.Framework;
 namespace ColorCombo.Tests
 {
     /// <summary>
-    /// The tray icon's popup, the window's tray life, the temperature's font and position, speech,
-    /// the power label and MoonTimer.
+    /// The tray icon's popup, the window's tray life, the temperature's font and position, speech
+    /// and the power label.
     /// </summary>
     [TestFixture]
     public class TrayTests : Harness
@@ -212,23 +212,6 @@ namespace ColorCombo.Tests
             item.PerformClick();
             Assert.IsTrue(Get<Control>("label10").Visible);
             Assert.IsTrue(MySettings.showPower);
-        }
-
-        /// <summary>The place's time zone makes its local time noon, between sunrise and sunset.</summary>
-        [Test]
-        public void MoonTimerUpdatesTheCountdown()
-        {
-            NewForm();
-            DateTime now = DateTime.UtcNow;
-            MySettings.TimeZoneHour = (12 - now.Hour).ToString();
-            MySettings.TineZoneMin = (-now.Minute).ToString();
-            Get<Label>("lblSunRise").Text = "6:00 AM";
-            Get<Label>("lblSunSet").Text = "6:00 PM";
-            Set("myIconSetPath", MySettings.IconSetPath);
-            var moonTimer = Get<Timer>("MoonTimer");
-            moonTimer.Interval = 50;
-            moonTimer.Enabled = true;
-            Assert.IsTrue(Pump(() => Text("label4").StartsWith("Sunset in:"), 5));
         }
     }
 }
