@@ -1165,7 +1165,7 @@ namespace ColorCombo
             notifyIcon1.Text = "Weather Center";
             notifyIcon1.Visible = true;
             notifyIcon1.MouseMove += notifyIcon1_MouseMove;
-            notifyIcon1.MouseClick += notifyIcon1_MouseClick;
+            notifyIcon1.MouseUp += notifyIcon1_MouseUp;
             notifyIcon1.MouseDoubleClick += notifyIcon1_MouseDoubleClick;
             // 
             // contextMenuStrip1

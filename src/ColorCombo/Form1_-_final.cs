@@ -52,7 +52,7 @@ namespace ColorCombo
 				popTimer.Enabled = true;
 			}
 		}
-		private void notifyIcon1_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
+		private void notifyIcon1_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			if(autoPopup || e.Button != MouseButtons.Left)return;
 			if(!pop.Visible)pop.Show();

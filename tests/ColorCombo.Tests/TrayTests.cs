@@ -29,7 +29,7 @@ namespace ColorCombo.Tests
             MySettings.PopPicture = Dir + "/images/set1/30.png";
             NewForm();
             Call(form, "Form1_Load");
-            Call(form, "notifyIcon1_MouseClick", null, LeftClick);
+            Call(Get<NotifyIcon>("notifyIcon1"), "OnMouseUp", LeftClick);
             Assert.IsFalse(Pop.Visible);
             Call(form, "notifyIcon1_MouseMove", null, LeftClick);
             Assert.IsTrue(Pump(() => Pop.Visible, 5));
@@ -50,9 +50,12 @@ namespace ColorCombo.Tests
             Call(form, "Form1_Load");
             Call(form, "notifyIcon1_MouseMove", null, LeftClick);
             Assert.IsFalse(Get<Timer>("popTimer").Enabled);
-            Call(form, "notifyIcon1_MouseClick", null, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
+            var icon = Get<NotifyIcon>("notifyIcon1");
+            Call(icon, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
             Assert.IsFalse(Pop.Visible);
-            Call(form, "notifyIcon1_MouseClick", null, LeftClick);
+            // Under Mono, once the icon has raised a double click, a click raises MouseUp alone.
+            Call(icon, "OnDoubleClick", EventArgs.Empty);
+            Call(icon, "OnMouseUp", LeftClick);
             Assert.IsTrue(Pop.Visible);
             Call(Pop, "Popup_Click", Pop, EventArgs.Empty);
             Assert.IsFalse(Pop.Visible);
