@@ -234,8 +234,8 @@ namespace ColorCombo
 
         /// <summary>
         /// The first activation comes right after Load, which has already started an update, so it
-        /// is skipped. Later activations pick up location changes made while the form was in the
-        /// background.
+        /// is skipped, and so is the one that follows the server check's message. Later
+        /// activations pick up location changes made while the form was in the background.
         /// </summary>
         private void Radar_Activated(object sender, EventArgs e)
         {
@@ -381,10 +381,17 @@ namespace ColorCombo
         /// <summary>
         /// Runs on the UI thread, so the page and the browser can be touched here. It rebuilds the
         /// page from the saved settings after the office lookup, so the radar id in the frame is
-        /// the one just found.
+        /// the one just found. A form closed meanwhile is left alone, and a failed lookup is shown
+        /// in place of the map.
         /// </summary>
         private void BWgetData_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (IsDisposed) return;
+            if (e.Error != null)
+            {
+                label1.Text = "Radar data error: " + e.Error.Message;
+                return;
+            }
             var strPath = Environment.ExpandEnvironmentVariables("%temp%");
             var strFile = strPath + "\\radarWC.htm";
 
@@ -402,7 +409,7 @@ namespace ColorCombo
             writeFile.Write("<body>");
             strRadar = @"<iframe src='http://www.weathermodule.com/widgets/widget/webwx/base0/IGbase.htm?w=435&h=390&mt=1&o=3&z=8&lat=" +
                 MySettings.Latitude + "&lon=" + MySettings.Longitude + "&rid=" + MySettings.RadarOffice.ToUpper() +
-                "' style='padding: 0px; margin: 0px; border-style: none; height: 390px; width: 435px; overflow: hidden;' frameborder='0' marginheight='0' marginwidth='0' scrolling='no'</iframe>";
+                "' style='padding: 0px; margin: 0px; border-style: none; height: 390px; width: 435px; overflow: hidden;' frameborder='0' marginheight='0' marginwidth='0' scrolling='no'></iframe>";
             writeFile.Write(strRadar);
             writeFile.Write("</body>");
             writeFile.Write("</html>");
@@ -416,6 +423,7 @@ namespace ColorCombo
             var msg = WebSiteIsAvailable(@"http://www.weathermodule.com/");
             if (msg.Length != 0)
             {
+                loading = true;
                 MessageBox.Show(
                     "Weather Center Radar may be experiencing a problem." + "\n\r" + "The web server for the radar data returned an error:" + "\n\r" + "\n\r" +
                     msg + "\n\r" +

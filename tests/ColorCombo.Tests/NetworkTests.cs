@@ -191,6 +191,23 @@ namespace ColorCombo.Tests
             Assert.AreEqual("Doppler Radar for New York, NY", radar.Text);
             radar.Close();
             Assert.IsFalse(MySettings.RadarVisible);
+
+            // Closed while the lookup runs: the lookup's end leaves the closed form alone.
+            File.Delete(page);
+            Call(form, "viewCurrentRadarToolStripMenuItem_Click");
+            radar = Application.OpenForms.OfType<Radar>().Single();
+            var lookup = Field<BackgroundWorker>(radar, "BWgetData");
+            radar.Close();
+            Assert.IsTrue(Pump(() => !lookup.IsBusy));
+            Assert.IsFalse(File.Exists(page));
+
+            // With no WCdata.xml in the current directory the lookup fails, and says so.
+            Environment.CurrentDirectory = Path.GetDirectoryName(page);
+            Call(form, "viewCurrentRadarToolStripMenuItem_Click");
+            radar = Application.OpenForms.OfType<Radar>().Single();
+            Assert.IsTrue(Pump(() => Child<Label>(radar, "label1").Text.StartsWith("Radar data error")));
+            Assert.IsFalse(File.Exists(page));
+            radar.Close();
         }
     }
 }
