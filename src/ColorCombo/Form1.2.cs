@@ -19,7 +19,7 @@ namespace ColorCombo
             if (!MySettings.doAlerts) { return; }
 
             // The default no-alert state is set first, so every early return below leaves the
-            // label in that state.
+            // label in that state, except a failed check, which says so.
             toolStripStatusLabel1.BackColor = this.BackColor;
             toolStripStatusLabel1.ForeColor = this.ForeColor;
             toolStripStatusLabel1.Text = "No Active Alerts for " + MySettings.myCounty + " County At This Time";
@@ -52,8 +52,14 @@ namespace ColorCombo
                 Stream ReceiveStream = webresponse.GetResponseStream();
                 StreamReader sr = new StreamReader(ReceiveStream);
                 xmlContents = sr.ReadToEnd();
+                webresponse.Close();
             }
-            catch (WebException) { return; }
+            catch (WebException)
+            {
+                toolStripStatusLabel1.Text = "Unable to Check Alerts for " + MySettings.myCounty + " County At This Time";
+                return;
+            }
+            StreamWriter SW = null;
             try
             {               
                 //  Process the XML response            
@@ -85,8 +91,9 @@ namespace ColorCombo
                     int g = myCounty.IndexOf('(');
                     // Mid is 1-based. Taking g - 1 characters drops the '(' and the character
                     // before it, so "Adams (X)" gives g = 6 and a length of 5, which is "Adams".
-                    // The result is upper-cased, so MySettings.myCounty must be stored upper case
-                    // to match.
+                    // With no '(' the whole text is kept. The result is upper-cased, so
+                    // MySettings.myCounty must be stored upper case to match.
+                    if (g == -1) g = myCounty.Length + 1;
                     myCounty = Microsoft.VisualBasic.Strings.Mid(myCounty, 1, g - 1);
                     myCounty = myCounty.ToUpper();
                     g = tmpCode.IndexOf("#");
@@ -105,10 +112,10 @@ namespace ColorCombo
                     tmpCode == MySettings.CountyCode ||                                             // Match on County Code
                     myZone == MySettings.CountyZone && myCounty == MySettings.myCounty)             // Match on Zone and County Name
                     {
-                        // NoMatch turns false only after an alert passes the filters below, so
-                        // only the first such alert in feed order sets the status bar and
-                        // settings. Later matches are ignored here but still listed on the HTML
-                        // page.
+                        // NoMatch turns false only after an alert passes the filters below and has
+                        // not expired, so only the first such alert in feed order sets the status
+                        // bar and settings. Later matches are ignored here but still listed on the
+                        // HTML page.
                         if (NoMatch)
                         {
                             node = info.SelectSingleNode("cap:effective", nsmgr);
@@ -189,10 +196,9 @@ namespace ColorCombo
                                         MySettings.ExpireTime = "";
                                         MySettings.WeatherAlertDate = "";
                                         MySettings.Save();
-                                        // Returning here skips the rest of the loop, GetNOAAoffice
-                                        // and the alerts.htm rebuild, so the page keeps its last
-                                        // contents once the first matching alert has expired.
-                                        return;
+                                        // A later matching alert may still be active.
+                                        NoMatch = true;
+                                        continue;
                                     }
                                     node = info.SelectSingleNode("cap:web", nsmgr);
                                     string myWebURL = node.InnerText;
@@ -260,7 +266,7 @@ namespace ColorCombo
                 // path and overwrites it.
                 FileStream outFile = new FileStream(myFile, FileMode.Create, FileAccess.Write);
                 outFile.Close();
-                StreamWriter SW = new StreamWriter(myFile);
+                SW = new StreamWriter(myFile);
                 SW.Write("<!DOCTYPE HTML PUBLIC \"-//W3C//DTD HTML 4.0 Transitional//EN\">");
                 SW.Write("<html>");
                 SW.Write("<head>");
@@ -287,6 +293,7 @@ namespace ColorCombo
                     XmlNode info = item;
                     string myCounty = info.SelectSingleNode("cap:area/cap:areaDesc", nsmgr).InnerText;
                     int g = myCounty.IndexOf('(');
+                    if (g == -1) g = myCounty.Length + 1;
                     string tmpCode = info.SelectSingleNode("cap:web", nsmgr).InnerText;
                     myCounty = Microsoft.VisualBasic.Strings.Mid(myCounty, 1, g - 1);
                     myCounty = myCounty.ToUpper();
@@ -340,14 +347,18 @@ namespace ColorCombo
                     SW.Dispose();
                     outFile.Dispose();
 
-                    // After an expired alert the stored description is cleared, so the next poll
-                    // treats any alert as new.
-                    if (ExpiredAlerts)
+                    // After an expired alert with no active one, the stored description is
+                    // cleared, so the next poll treats any alert as new.
+                    if (ExpiredAlerts && NoMatch)
                     {
                         MySettings.AlertDescription = "";
                     }
             }
-            catch (XmlException) { return; }
+            catch (XmlException)
+            {
+                toolStripStatusLabel1.Text = "Unable to Check Alerts for " + MySettings.myCounty + " County At This Time";
+                return;
+            }
             catch (NullReferenceException)
             {
                 toolStripStatusLabel1.BackColor = this.BackColor;
@@ -355,6 +366,10 @@ namespace ColorCombo
                 toolStripStatusLabel1.Text = "No Active Alerts for " + MySettings.myCounty + " County At This Time";
                 toolTip1.SetToolTip(toolStripStatusLabel1, "");
                 toolStripStatusLabel1.Cursor = Cursors.Default;
+            }
+            finally
+            {
+                if (SW != null) SW.Close();
             }
 
         }

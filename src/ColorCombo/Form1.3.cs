@@ -48,11 +48,13 @@ namespace ColorCombo
             try
             {
 
-                // Only IOException, such as the file still being written, is handled here. The
-                // method then returns with the window unchanged.
+                // An IOException, such as the file still being written, or a malformed file makes
+                // the method return with the window unchanged.
                 xmldoc1.Load(dataSave);
             }
             catch (System.IO.IOException)
+            { return; }
+            catch (XmlException)
             { return; }
             XmlNode root1 = xmldoc1.DocumentElement;
 
@@ -168,9 +170,8 @@ namespace ColorCombo
             {
                 //Convert time from GMT to Laoction major city lat/lon
                 String Utime = nodeLocationTZ[0].SelectSingleNode("tm").InnerText;
-                // Convert.ToDateTime parses with the current culture, so the format of "tm" has to
-                // match the user's culture.
-                DateTime UtimeDT = Convert.ToDateTime(Utime);
+                // The feed writes "tm" in the invariant (US) format, whatever the user's culture.
+                DateTime UtimeDT = Convert.ToDateTime(Utime, CultureInfo.InvariantCulture);
                 // ts is the feed's location time minus the current UTC time. Its hours and minutes
                 // become the zone offset. For example, a feed time of 14:07 against 19:00 UTC
                 // gives -4:53.
@@ -180,10 +181,10 @@ namespace ColorCombo
                 MySettings.TimeZoneHour = nodeLocationTZ[0].SelectSingleNode("zone").InnerText;
 
                 //Time Zone Minute
-                DateTime sd = Convert.ToDateTime(Utime);
+                DateTime sd = Convert.ToDateTime(Utime, CultureInfo.InvariantCulture);
                 // Minutes within 15 of a whole hour are snapped to 0, so download delay does not
-                // show up as an offset. For example, 7 becomes 0, 30 stays 30 and 50 becomes 0.
-                // Values from -59 to -45 are left as they are.
+                // show up as an offset. For example, 7 becomes 0, 30 stays 30 and 50 becomes 0
+                // with the hour raised by one. Values from -59 to -45 are left as they are.
                 MySettings.TineZoneMin = ts.Minutes.ToString();
                 int min = ts.Minutes;
                 if (min < 0 && min > -15)
@@ -198,6 +199,7 @@ namespace ColorCombo
                 }
                 if (min > 45 && min < 60)
                 {
+                    ts = ts.Add(TimeSpan.FromMinutes(60 - min));
                     min = 0;
                     MySettings.TineZoneMin = min.ToString();
                 }
@@ -372,8 +374,8 @@ namespace ColorCombo
                     catch (NullReferenceException)
                     {
                         lblFeelsLike.Text = "N/A";
-                        if (panel1.BackColor == Color.White) lblCurrentTmp.ForeColor = Color.Black;
-                        if (panel1.BackColor == Color.Black) lblCurrentTmp.ForeColor = Color.White;
+                        if (panel1.BackColor == Color.White) lblFeelsLike.ForeColor = Color.Black;
+                        if (panel1.BackColor == Color.Black) lblFeelsLike.ForeColor = Color.White;
                     }
                 }
 
@@ -383,8 +385,9 @@ namespace ColorCombo
                     {
                         //Feels like temp C
                         s = nodeList1[0].SelectSingleNode("flik").InnerText;
-                        // This branch does not copy the raw value into the label first, so the
-                        // "N/A" test below looks at whatever the label held before.
+                        // The raw value is shown first, as for the current temperature, so the
+                        // "N/A" tests below can tell a missing reading from a real one.
+                        lblFeelsLike.Text = s;
                         if (s == "N/A") { s = "30"; lblFeelsLike.Text = "N/A"; }
                         int temp = Convert.ToInt32(s);
                         temp = ConvertToCelsius(temp);
@@ -407,14 +410,14 @@ namespace ColorCombo
                             if (panel1.BackColor == Color.Black) lblFeelsLike.ForeColor = Color.White;
                         }
 
-                        lblFeelsLike.Text = (temp.ToString() + "°C");
+                        if (lblFeelsLike.Text != "N/A") lblFeelsLike.Text = (temp.ToString() + "°C");
                         MySettings.PopFeelsLike = lblFeelsLike.Text;
                     }
                     catch (NullReferenceException)
                     {
                         lblFeelsLike.Text = "N/A";
-                        if (panel1.BackColor == Color.White) lblCurrentTmp.ForeColor = Color.Black;
-                        if (panel1.BackColor == Color.Black) lblCurrentTmp.ForeColor = Color.White;
+                        if (panel1.BackColor == Color.White) lblFeelsLike.ForeColor = Color.Black;
+                        if (panel1.BackColor == Color.Black) lblFeelsLike.ForeColor = Color.White;
                     }
                 }
                 try
@@ -472,7 +475,7 @@ namespace ColorCombo
                 {
                     try
                     {
-                        visableValue = Convert.ToDouble(s);
+                        visableValue = Convert.ToDouble(s, CultureInfo.InvariantCulture);
                     }
                     catch (FormatException)
                     {
@@ -544,7 +547,7 @@ namespace ColorCombo
 
                         // Inches of mercury become millibars at 33.8639 per inch. For example,
                         // 30.00 becomes 1016 after rounding.
-                        visableValue = Convert.ToDouble(nodeList1[0].SelectSingleNode("bar/r").InnerText) * 33.8639;
+                        visableValue = Convert.ToDouble(nodeList1[0].SelectSingleNode("bar/r").InnerText, CultureInfo.InvariantCulture) * 33.8639;
                         visableValue = Math.Round(visableValue);
                         lblBarometer.Text = visableValue + " mb. " + nodeList1[0].SelectSingleNode("bar/d").InnerText;
                     }
@@ -827,10 +830,9 @@ namespace ColorCombo
 
                 progressBar1.PerformStep();
 
-                // This path selects the parts of every day, not only today. Each later "d" or "n"
-                // part overwrites PicDay, PicNight and the tonight labels, and the day-0 branch of
-                // the next loop puts today's values back. Keep that order.
-                foreach (XmlNode nodeDatapart in root1.SelectNodes("/weather/dayf/day/part"))
+                // This path selects today's parts only, the day part for PicDay and the night
+                // part for PicNight and the tonight labels.
+                foreach (XmlNode nodeDatapart in root1.SelectNodes("/weather/dayf/day[@d='0']/part"))
                 {
                     XmlNode dataNode = nodeDatapart;
 

@@ -72,10 +72,9 @@ namespace ColorCombo
                 // throws.
                 DateTime expireDate = DateTime.Parse(MySettings.ExpireDate);
                 TimeSpan remainTime = expireDate - DateTime.Now;
-                // All three parts must be negative. TimeSpan parts share the sign of the whole
-                // span, so the alert is cleared only once it is more than a day past expiry and
-                // its hour and minute parts are non-zero.
-                if (remainTime.Hours < 0 & remainTime.Minutes < 0 & remainTime.Days < 0)
+                // TimeSpan parts share the sign of the whole span, so any negative part means the
+                // expiry has passed; less than a minute past still counts as active.
+                if (remainTime.Hours < 0 | remainTime.Minutes < 0 | remainTime.Days < 0)
                 {
                     MySettings.PopExpired = true;
                     toolStripStatusLabel1.BackColor = BackColor;
@@ -409,6 +408,10 @@ namespace ColorCombo
             {
                 lblDaylightRemain.Text =  minutes2.ToString() + txtRemainMinutes;
             }
+            if (hours2 == 0 & minutes2 == 0)
+            {
+                lblDaylightRemain.Text = txtRemainMinutes.Trim();
+            }
 
             // If any weather label's text colour now equals the new background, that text would be
             // invisible, so the weather data is loaded again.
@@ -544,6 +547,9 @@ namespace ColorCombo
 
             notifyIcon1.Icon = icon;
             SafeNativeMethods.DestroyIcon(hIcon);
+            myGraph.Dispose();
+            solidBrush.Dispose();
+            bmpTemp.Dispose();
         }
 
 

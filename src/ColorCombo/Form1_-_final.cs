@@ -29,12 +29,10 @@ namespace ColorCombo
 			TempMove form = new TempMove();
 			MySettings.CurrentTemp = lblCurrentTmp.Text;
 			timer2.Enabled = true;
-			DialogResult result = form.ShowDialog();
-			if(result == DialogResult.OK)
-			{
-				timer2.Enabled = false;
-				UpdateTaskBar();
-			}
+			// OK and Cancel alike end the preview; the icon is redrawn without the frame.
+			form.ShowDialog();
+			timer2.Enabled = false;
+			UpdateTaskBar();
 		}
 		private void label25_Click(object sender, System.EventArgs e)
 		{
@@ -257,7 +255,6 @@ namespace ColorCombo
 			}
 			
 			GetMyRegion();//tells the region where we are in.
-			MySettings.NOAAlink = myOffice;
 			switch(myRegion)
 			{
 				case "CR":
@@ -333,6 +330,7 @@ namespace ColorCombo
 				default:
 					break;
 			}
+			MySettings.NOAAlink = myOffice;
 		}
 		void GetMyRegion()
 		{
@@ -342,6 +340,7 @@ namespace ColorCombo
 			if(st == "AK"){myRegion = "AR";}
 			if(st == "HI" || st == "GU" || st == "AS"){myRegion = "PR";}
 			if(st == "ME" || st == "MD" || st == "MA" || st == "NY" || st == "NJ" || st == "NC" || st == "OH" || st == "PA" || st == "SC" || st == "VT" || st == "VA" || st == "WV" || st == "DC"){myRegion = "ER";}
+			if(st == "CT" || st == "DE" || st == "NH" || st == "RI"){myRegion = "ER";}
 			if(st == "CO" || st == "IL" || st == "IN" || st == "IA" || st == "KS" || st == "KY" || st == "MI" || st == "MN" || st == "MO" || st == "NE" || st == "ND" || st == "SD" || st == "WI" || st == "WY"){myRegion = "CR";}
 		}
 		void AddMenuColors()

@@ -5,7 +5,8 @@
 // each answer at request time from the files of its data folder (its own data/ by default, or the
 // folder given as its argument):
 //   locations/<code>.xml  a location's name, zone, coordinates, observation and forecast days
-//   alerts/<STATE>.xml    the state's alerts: county, county code, office, hours left, texts
+//   alerts/<STATE>.xml    the state's alerts: county, county code, office, hours left, texts, and
+//                         the area's text where it is not "<county> (<STATE>)"
 //   pads/weather.xml      the version file
 using System;
 using System.Globalization;
@@ -130,7 +131,7 @@ namespace WeatherServer
                 Add(info, "description", alert.SelectSingleNode("description").InnerText);
                 Add(info, "web", "http://www.weather.gov/alerts/" + alert.GetAttribute("office") + "/#" + alert.GetAttribute("code"));
                 var area = info.AppendChild(feed.CreateElement("cap", "area", Cap));
-                Add(area, "areaDesc", alert.GetAttribute("county") + " (" + state + ")");
+                Add(area, "areaDesc", alert.HasAttribute("area") ? alert.GetAttribute("area") : alert.GetAttribute("county") + " (" + state + ")");
             }
             return feed.OuterXml;
         }

@@ -115,6 +115,7 @@ namespace ColorCombo.Tests
         [TestCase("NEW YORK", "", false, "Winter Storm Warning issued for New York County", TestName = "ChildAbductionLeftOutWhenAmberAlertsAreOff")]
         [TestCase("MANHATTAN", "NYC061", true, "Child Abduction Emergency issued for New York County", TestName = "AlertMatchedByCountyCode")]
         [TestCase("KINGS", "NYC047", true, "No Active Alerts for KINGS County At This Time", TestName = "ExpiredAlertClearsTheLabel")]
+        [TestCase("RICHMOND", "NYC085", true, "Coastal Flood Warning issued for Richmond County", TestName = "ActiveAlertAfterAnExpiredOne")]
         [TestCase("QUEENS", "NYC081", true, "No Active Alerts for QUEENS County At This Time", TestName = "NoAlertForAnotherCounty")]
         public void AlertLabel(string county, string code, bool amber, string text)
         {

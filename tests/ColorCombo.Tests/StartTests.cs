@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using NUnit.Framework;
@@ -83,6 +84,12 @@ namespace ColorCombo.Tests
             Assert.AreEqual(Dir + "/images/set1/30.png", MySettings.PopPicture);
             Assert.AreEqual(Color.Black, Get<Label>("lblCurrentTmp").ForeColor);
             Assert.IsNotNull(Get<PictureBox>("PicNightDay4").Image);
+            Assert.AreEqual("Partly Cloudy", Text("lblForcastTonight"));
+
+            // A partly written feed leaves the window as it was.
+            File.WriteAllText(DataSave, "<weather><loc>");
+            Call(form, "GetWeatherData");
+            Assert.AreEqual("35°F", Text("lblCurrentTmp"));
         }
 
         [Test]
@@ -103,6 +110,29 @@ namespace ColorCombo.Tests
             Assert.AreEqual("-7°C", Text("lblDewPoint"));
             Assert.AreEqual("High: 5°C", Text("lblDay1High"));
             Assert.AreEqual(Color.Black, Get<Label>("lblCurrentTmp").ForeColor);
+
+            // A new download for a place at UTC+3, fetched two minutes late, with no feels-like
+            // reading, read in a culture whose decimal separator is a comma.
+            string late = DateTime.UtcNow.AddHours(3).AddMinutes(-2).ToString("MM/dd/yyyy h:mm tt", CultureInfo.InvariantCulture);
+            File.WriteAllText(DataSave, File.ReadAllText(DataSave).Replace("<flik>29</flik>", "<flik>N/A</flik>")
+                .Replace("12/14/2026 1:00 PM", late).Replace("<zone>-5</zone>", "<zone>3</zone>"));
+            MySettings.DoTimeZone = true;
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Call(form, "GetWeatherData");
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+            Assert.AreEqual("N/A", Text("lblFeelsLike"));
+            Assert.AreEqual("N/A", MySettings.PopFeelsLike);
+            Assert.AreEqual("1020 mb. rising", Text("lblBarometer"));
+            Assert.AreEqual("16,1 Kilometers", Text("lblVisibility"));
+            Assert.AreEqual("3", MySettings.TimeZoneHour);
+            Assert.AreEqual("0", MySettings.TineZoneMin);
         }
 
         private Bitmap TrayIcon()
@@ -156,7 +186,11 @@ namespace ColorCombo.Tests
         {
             NewForm();
             LocalHourIs(12);
+            MySettings.AlertDescription = "Heavy snow.";
+            MySettings.ExpireDate = DateTime.Now.AddHours(-2).ToString();
             Call(form, "SetMoonPic");
+            Assert.AreEqual("", MySettings.AlertDescription);
+            StringAssert.StartsWith("No Active Alerts", Text("toolStripStatusLabel1"));
             Assert.AreEqual(Color.White, form.BackColor);
             Assert.AreEqual(Color.White, MySettings.PopBackground);
             Assert.AreEqual("Sunset in: 4 Hours 59 Minutes", Text("label4"));
@@ -176,7 +210,7 @@ namespace ColorCombo.Tests
             Assert.AreEqual(Color.Black, MySettings.PopBackground);
             Assert.AreEqual("Sunrise in: 8 Hours 59 Minutes", Text("label4"));
             Assert.AreEqual("Current Moon Phase", Text("label11"));
-            Assert.AreEqual("0 less than a minute", Text("lblDaylightRemain"));
+            Assert.AreEqual("less than a minute", Text("lblDaylightRemain"));
             Assert.IsNotNull(Get<PictureBox>("PicMoon").Image);
         }
 
@@ -193,6 +227,7 @@ namespace ColorCombo.Tests
 
         [TestCase("NY", "okx", "http://www.erh.noaa.gov/er/okx")]
         [TestCase("NY", "buf", "http://www.erh.noaa.gov/buf")]
+        [TestCase("RI", "box", "http://www.erh.noaa.gov/er/box")]
         [TestCase("DC", "", "http://www.erh.noaa.gov/er/lwx")]
         [TestCase("OK", "tul", "http://www.srh.noaa.gov/tulsa/")]
         [TestCase("AZ", "twc", "http://weather.gov/flagstaff/")]
@@ -205,6 +240,7 @@ namespace ColorCombo.Tests
             MySettings.LocalNOAA = station;
             Call(form, "GetNOAAoffice");
             Assert.AreEqual(office, Get<string>("myOffice"));
+            Assert.AreEqual(office.EndsWith("error.htm") ? "" : office, MySettings.NOAAlink);
         }
     }
 }
