@@ -43,12 +43,12 @@ namespace ColorCombo
             try
             {
                 string myURL = "http://www.weather.gov/alerts/" + MySettings.myState + ".cap";
-                var request = (HttpWebRequest)WebRequest.Create(string.Format(myURL));
+                var request = (HttpWebRequest)WebRequest.Create(myURL);
 
                 request.Method = "GET";
                 request.AllowAutoRedirect = true;
 
-                HttpWebResponse webresponse = (HttpWebResponse)request.GetResponse();
+                WebResponse webresponse = request.GetResponse();
                 Stream ReceiveStream = webresponse.GetResponseStream();
                 StreamReader sr = new StreamReader(ReceiveStream);
                 xmlContents = sr.ReadToEnd();
@@ -72,9 +72,6 @@ namespace ColorCombo
                 XmlNode documentElement = document.DocumentElement;
                 XmlNamespaceManager nsmgr = new XmlNamespaceManager(document.NameTable);
                 nsmgr.AddNamespace("cap", "http://www.incident.com/cap/1.0");
-                // The raw text is not needed after parsing. documentElement keeps the parsed tree
-                // alive for the second pass below.
-                xmlContents = null;
                 bool Expired = true;
                 bool NoMatch = true;
                 XmlNode node;
@@ -82,10 +79,9 @@ namespace ColorCombo
                 //  Get the root element and look for info elements (Alert If There Is One)
 
 
-                foreach (XmlNode item in documentElement.SelectNodes("//cap:info", nsmgr))
+                foreach (XmlNode info in documentElement.SelectNodes("//cap:info", nsmgr))
                 {
                     //  Process the XML response for the alert information 
-                    XmlNode info = item;
                     string myCounty = info.SelectSingleNode("cap:area/cap:areaDesc", nsmgr).InnerText;
                     string tmpCode = info.SelectSingleNode("cap:web", nsmgr).InnerText;
                     int g = myCounty.IndexOf('(');
@@ -255,7 +251,6 @@ namespace ColorCombo
                             }
                         }
                     }
-                    document = null;
                 }
                 // Get the NOAA office and URL
                 GetNOAAoffice();
@@ -288,9 +283,8 @@ namespace ColorCombo
 
                 // Get the root element and look for info elements
 
-                foreach (XmlNode item in documentElement.SelectNodes("//cap:info", nsmgr))
+                foreach (XmlNode info in documentElement.SelectNodes("//cap:info", nsmgr))
                 {                        // Build the Weather Alerts html page
-                    XmlNode info = item;
                     string myCounty = info.SelectSingleNode("cap:area/cap:areaDesc", nsmgr).InnerText;
                     int g = myCounty.IndexOf('(');
                     if (g == -1) g = myCounty.Length + 1;

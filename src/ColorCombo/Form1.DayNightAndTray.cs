@@ -331,13 +331,11 @@ namespace ColorCombo
                     PicMoon.Image = Image.FromFile(curDir + "/images/moon NA.png");
                 if (lblMoon.Text != "N/A")
                     PicMoon.Image = Image.FromFile(curDir + "/images/moon " + lblMoon.Text + ".jpg");
-                lblMoon.Text = lblMoon.Text;
             }
 
             if (mTimeIs == 0)
             {
                 PicMoon.Image = Image.FromFile(myIconSetPath + "32.png");
-                lblMoon.Text = lblMoon.Text;
                 // In the day scheme the caption is replaced by a greeting for the local hour.
                 label11.Text = TimeOfDay(LocalTime.Hour);
             }

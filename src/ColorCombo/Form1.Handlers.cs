@@ -126,14 +126,10 @@ namespace ColorCombo
 			}
 			catch(FileNotFoundException)
 			{
-				cIL = null;
-				appVersion = null;
 				return false;
 			}
 			catch(SocketException)
 			{
-				cIL = null;
-				appVersion = null;
 				return false;
 			}
 			if(uVersion.Length != 0)
@@ -148,8 +144,6 @@ namespace ColorCombo
 					Application.Exit();
 				}
 			}
-			cIL = null;
-			appVersion = null;
 			return false;
 		}
 		private void fahrenheitToolStripMenuItem_Click(object sender, System.EventArgs e)
@@ -180,8 +174,7 @@ namespace ColorCombo
 		}
 		private static int ConvertToCelsius(int myTemp)
 		{
-			double tmp = 0;
-			tmp = myTemp - 32;
+			double tmp = myTemp - 32;
 			tmp = tmp/9;
 			tmp = tmp*5;
 			tmp = Math.Round(tmp,0);
@@ -345,7 +338,6 @@ namespace ColorCombo
 		}
 		void AddMenuColors()
 		{
-			ArrayList myColorList = new ArrayList();
 			Type typeOfColor = typeof(Color);
 			PropertyInfo[] propInfos = typeOfColor.GetProperties(BindingFlags.Static | BindingFlags.Public | BindingFlags.DeclaredOnly);
 			foreach(PropertyInfo propInfo in propInfos)
@@ -356,9 +348,6 @@ namespace ColorCombo
 				}
 			}
 			toolStripComboBox1.Text = MySettings.TempColor.Name;
-			myColorList.Clear();
-			typeOfColor = null;
-			propInfos = null;
 		}
 		private void toolStripComboBox1_SelectedIndexChanged(object sender, EventArgs e)
 		{
@@ -397,7 +386,7 @@ namespace ColorCombo
             }
             try
 			{
-				IPHostEntry myHost = Dns.GetHostEntry("www.google.com");
+				Dns.GetHostEntry("www.google.com");
 				InternetConnection = true;
 			}
 			catch(SocketException)

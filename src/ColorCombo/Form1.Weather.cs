@@ -87,9 +87,8 @@ namespace ColorCombo
                 // Each link node is matched on its "pos" attribute, "1" to "4". A pos outside that
                 // range is skipped. A missing attribute, "t" or "l" child throws and switches to
                 // the fixed set of four links in the catch.
-                foreach (XmlNode nodeD in root1.SelectNodes("/weather/lnks/link"))
+                foreach (XmlNode dataNode in root1.SelectNodes("/weather/lnks/link"))
                 {
-                    XmlNode dataNode = nodeD;
                     string current = dataNode.Attributes["pos"].Value;
                     if (current == "1")
                     {
@@ -181,7 +180,6 @@ namespace ColorCombo
                 MySettings.TimeZoneHour = nodeLocationTZ[0].SelectSingleNode("zone").InnerText;
 
                 //Time Zone Minute
-                DateTime sd = Convert.ToDateTime(Utime, CultureInfo.InvariantCulture);
                 // Minutes within 15 of a whole hour are snapped to 0, so download delay does not
                 // show up as an offset. For example, 7 becomes 0, 30 stays 30 and 50 becomes 0
                 // with the hour raised by one. Values from -59 to -45 are left as they are.
@@ -207,12 +205,13 @@ namespace ColorCombo
                 //Check for daylight savings time zone changes
                 if (state != "Aus")
                 {
-                    // This runs only when the state is not "Aus". The expression on the assignment
-                    // below reduces to ts.Hours. For example, hr 14 with ts.Hours -5 gives "-5".
-                    int hr = sd.Hour;
+                    // This runs only when the state is not "Aus". The zone hour becomes ts.Hours
+                    // unless that equals the feed's hour. For example, hr 14 with ts.Hours -5 gives
+                    // "-5".
+                    int hr = UtimeDT.Hour;
                     if (hr != ts.Hours)
                     {
-                        MySettings.TimeZoneHour = (hr + (ts.Hours - hr)).ToString();
+                        MySettings.TimeZoneHour = ts.Hours.ToString();
                     }
                 }
 
@@ -823,7 +822,6 @@ namespace ColorCombo
                 }
 
                 if (s == "N/A") lblTodayLow2.Text = s;
-                root1 = xmldoc1.DocumentElement;
 
                 MySettings.PopHigh = lblTodayHigh2.Text;
                 MySettings.PopLow = lblTodayLow2.Text;
@@ -832,9 +830,8 @@ namespace ColorCombo
 
                 // This path selects today's parts only, the day part for PicDay and the night
                 // part for PicNight and the tonight labels.
-                foreach (XmlNode nodeDatapart in root1.SelectNodes("/weather/dayf/day[@d='0']/part"))
+                foreach (XmlNode dataNode in root1.SelectNodes("/weather/dayf/day[@d='0']/part"))
                 {
-                    XmlNode dataNode = nodeDatapart;
 
                     string current = dataNode.Attributes["p"].Value;
 
@@ -879,9 +876,8 @@ namespace ColorCombo
                 progressBar1.PerformStep();
                 // Forecast days are matched on their "d" attribute, from 0 for today to 4. The
                 // progress bar steps four times for each day node whether or not the day matches.
-                foreach (XmlNode nodeDataDay in root1.SelectNodes("/weather/dayf/day"))
+                foreach (XmlNode dataNode in root1.SelectNodes("/weather/dayf/day"))
                 {
-                    XmlNode dataNode = nodeDataDay;
                     string d = dataNode.Attributes["d"].Value;
                     string t = dataNode.Attributes["t"].Value;
                     string hi = dataNode.SelectSingleNode("hi").InnerText;
@@ -1179,10 +1175,6 @@ namespace ColorCombo
             // there was no "cc" node.
             MySettings.PopTime = lblTime.Text;
             MySettings.Save();
-            // Dropping the references lets the loaded document be collected. The images already
-            // loaded stay with their controls.
-            xmldoc1 = null;
-            nodeList1 = null;
             // The bar is filled and then, once the labels are realigned, reset to 0, so it is
             // shown full only while this method runs.
             progressBar1.Value = progressBar1.Maximum;

@@ -266,7 +266,7 @@ namespace ColorCombo
                 // A DNS lookup is used only as a connectivity probe, and the result is discarded.
                 // Only these two exception types are caught, so any other failure propagates out
                 // of Form1_Load.
-                System.Net.IPHostEntry e1 = System.Net.Dns.GetHostEntry("www.google.com");
+                System.Net.Dns.GetHostEntry("www.google.com");
                 InternetConnection = true;
             }
             catch (System.Net.Sockets.SocketException)
@@ -305,14 +305,12 @@ namespace ColorCombo
             // a plain bool.
             if (autoPopup == true)
             {
-                autoPopup = true;
                 automaticToolStripMenuItem.Checked = true;
                 manualToolStripMenuItem.Checked = false;
             }
 
             if (autoPopup == false)
             {
-                autoPopup = false;
                 automaticToolStripMenuItem.Checked = false;
                 manualToolStripMenuItem.Checked = true;
             }

@@ -375,7 +375,6 @@ namespace ColorCombo
                         }
                     }
             }
-            xmlDoc = null;
         }
 
         /// <summary>
@@ -438,7 +437,7 @@ namespace ColorCombo
         public string WebSiteIsAvailable(string Url)
         {
             var msg = string.Empty;
-            var httpWebRequest = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(Url);
+            var httpWebRequest = System.Net.WebRequest.Create(Url);
             httpWebRequest.Credentials = System.Net.CredentialCache.DefaultCredentials;
             httpWebRequest.Method = "GET";
             try
