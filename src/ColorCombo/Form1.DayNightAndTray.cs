@@ -357,13 +357,13 @@ namespace ColorCombo
 
             // The same day length is worked out from the saved sunrise and sunset, so both SunSet
             // and SunRise settings must hold parsable times.
-            TimeSpan currSnSnrs = DateTime.Parse(MySettings.SunSet).TimeOfDay.Subtract(DateTime.Parse(MySettings.SunRise).TimeOfDay);
-            hrsRemain = currSnSnrs.Hours;
-            MinRemain = currSnSnrs.Minutes;
+            TimeSpan savedSunRiseSet = DateTime.Parse(MySettings.SunSet).TimeOfDay.Subtract(DateTime.Parse(MySettings.SunRise).TimeOfDay);
+            hrsRemain = savedSunRiseSet.Hours;
+            MinRemain = savedSunRiseSet.Minutes;
             if (hrsRemain < 0)
             {
-                hrsRemain = currSnSnrs.Hours + 23;
-                MinRemain = currSnSnrs.Minutes + 59;
+                hrsRemain = savedSunRiseSet.Hours + 23;
+                MinRemain = savedSunRiseSet.Minutes + 59;
             }
             label26.Text = hrsRemain.ToString() + " Hours " + MinRemain + " Minutes";
             if (MinRemain == 1)
@@ -378,14 +378,14 @@ namespace ColorCombo
                 hours2 = 0;
             if (minutes2 < 0)
                 minutes2 = 0;
-            string txtMinutes = " Hours ";
+            string txtHours = " Hours ";
             if (hours2 == 1)
             {
-                txtMinutes = " Hour ";
+                txtHours = " Hour ";
             }
             if (hours2 <= 0)
             {
-                txtMinutes = "";
+                txtHours = "";
             }
            
             string txtRemainMinutes = " Minutes";
@@ -400,7 +400,7 @@ namespace ColorCombo
 
             if (hours2 > 0)
             {
-                lblDaylightRemain.Text = hours2.ToString() + txtMinutes  + minutes2.ToString() + txtRemainMinutes;
+                lblDaylightRemain.Text = hours2.ToString() + txtHours  + minutes2.ToString() + txtRemainMinutes;
             }
             if (hours2 <= 0)
             {
@@ -464,37 +464,37 @@ namespace ColorCombo
         {
             bool isNeg = false;
             bool isPos = false;
-            string tempxxF = lblCurrentTmp.Text;
+            string tempText = lblCurrentTmp.Text;
             Font tmpFont = MySettings.myFont;
 
             if (lblCurrentTmp.Text.Length == 0)
                 return;
-            if (tempxxF == "N/A")
+            if (tempText == "N/A")
             {
                 // "N/A" is given the same shape as a real reading so the '°' split below still
                 // works.
-                tempxxF = "na°F";
+                tempText = "na°F";
             }
-            string string3 = (tempxxF).Substring(0, 1);
+            string firstChar = tempText.Substring(0, 1);
 
             // A minus sign is removed and shown instead as an aqua bar along the bottom edge.
-            if (string3 == "-")
+            if (firstChar == "-")
             {
                 isNeg = true;
-                tempxxF = tempxxF.Substring(1);
+                tempText = tempText.Substring(1);
 
             }
 
             // A positive reading longer than four characters has three digits. For example,
             // "105°F" loses its first digit and draws as "05" with a red bar along the top.
-            if (tempxxF.Length > 4 && isNeg == false)
+            if (tempText.Length > 4 && isNeg == false)
             {
                 isPos = true;
-                tempxxF = tempxxF.Substring(1);
+                tempText = tempText.Substring(1);
             }
             if (InternetConnection == false)
             {
-                tempxxF = "na°F";
+                tempText = "na°F";
             }
             //-------- create tempy icon
              var bmpTemp = new Bitmap(16, 16);
@@ -527,16 +527,16 @@ namespace ColorCombo
             }
             //-------------use x and y settings to reposition temp within icon.--------
 
-            int index = tempxxF.IndexOf('°');
-            string str = tempxxF.Substring(0, index);
+            int index = tempText.IndexOf('°');
+            string str = tempText.Substring(0, index);
             str = str.Trim();
-            int xxC = MySettings.tempX;
-            int yyR = MySettings.TempY;
+            int x = MySettings.tempX;
+            int y = MySettings.TempY;
             // A single digit is padded, so "7°F" draws as "07" and fills the same width as two
             // digits.
             if (str.Length == 1)
                 str = "0" + str;
-            myGraph.DrawString(str, tmpFont, solidBrush, xxC, yyR);
+            myGraph.DrawString(str, tmpFont, solidBrush, x, y);
             // GetHicon makes a new native icon handle on every call, so the handle is released
             // once it has been given to the tray icon.
             IntPtr hIcon = bmpTemp.GetHicon();

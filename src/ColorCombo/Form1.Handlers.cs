@@ -117,12 +117,12 @@ namespace ColorCombo
 		}
 		bool CheckForUpdate()
 		{
-			DrabeRixUpdater.Class1 cIL = new DrabeRixUpdater.Class1();
+			DrabeRixUpdater.Class1 updater = new DrabeRixUpdater.Class1();
 			string uVersion = "";
 			string appVersion = Assembly.GetExecutingAssembly().GetName().Version.ToString();
 			try
 			{
-				uVersion = cIL.CheckForUpdate("http://www.draberix.com/pads/weather.xml", appVersion);
+				uVersion = updater.CheckForUpdate("http://www.draberix.com/pads/weather.xml", appVersion);
 			}
 			catch(FileNotFoundException)
 			{

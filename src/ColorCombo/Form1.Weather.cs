@@ -248,7 +248,7 @@ namespace ColorCombo
             {
 
                 string s = "";
-                double visableValue;
+                double value;
                 if (fahrenheight)
                 {
                     try
@@ -474,20 +474,20 @@ namespace ColorCombo
                 {
                     try
                     {
-                        visableValue = Convert.ToDouble(s, CultureInfo.InvariantCulture);
+                        value = Convert.ToDouble(s, CultureInfo.InvariantCulture);
                     }
                     catch (FormatException)
                     {
-                        visableValue = 0;
+                        value = 0;
                     }
-                    if (fahrenheight) lblVisibility.Text = visableValue.ToString(CultureInfo.CurrentCulture) + " Miles";
+                    if (fahrenheight) lblVisibility.Text = value.ToString(CultureInfo.CurrentCulture) + " Miles";
                     if (celsius)
                     {
                         // Miles become kilometres at 1.61 per mile, rounded to one decimal. For
                         // example, 10 becomes 16.1.
-                        visableValue = visableValue * 1.61;
-                        visableValue = Math.Round(visableValue, 1);
-                        lblVisibility.Text = visableValue.ToString(CultureInfo.CurrentCulture) + " Kilometers";
+                        value = value * 1.61;
+                        value = Math.Round(value, 1);
+                        lblVisibility.Text = value.ToString(CultureInfo.CurrentCulture) + " Kilometers";
                     }
                 }
                 MySettings.PopVisibility = lblVisibility.Text;
@@ -546,9 +546,9 @@ namespace ColorCombo
 
                         // Inches of mercury become millibars at 33.8639 per inch. For example,
                         // 30.00 becomes 1016 after rounding.
-                        visableValue = Convert.ToDouble(nodeList1[0].SelectSingleNode("bar/r").InnerText, CultureInfo.InvariantCulture) * 33.8639;
-                        visableValue = Math.Round(visableValue);
-                        lblBarometer.Text = visableValue + " mb. " + nodeList1[0].SelectSingleNode("bar/d").InnerText;
+                        value = Convert.ToDouble(nodeList1[0].SelectSingleNode("bar/r").InnerText, CultureInfo.InvariantCulture) * 33.8639;
+                        value = Math.Round(value);
+                        lblBarometer.Text = value + " mb. " + nodeList1[0].SelectSingleNode("bar/d").InnerText;
                     }
                     catch (NullReferenceException)
                     {
@@ -596,9 +596,9 @@ namespace ColorCombo
                         try
                         {
 
-                            visableValue = Convert.ToDouble(nodeList1[0].SelectSingleNode("wind/s").InnerText) * 1.61;
-                            visableValue = Math.Round(visableValue);
-                            lblDirection.Text = nodeList1[0].SelectSingleNode("wind/t").InnerText + " at " + visableValue + " kph";
+                            value = Convert.ToDouble(nodeList1[0].SelectSingleNode("wind/s").InnerText) * 1.61;
+                            value = Math.Round(value);
+                            lblDirection.Text = nodeList1[0].SelectSingleNode("wind/t").InnerText + " at " + value + " kph";
                         }
                         catch (FormatException)
                         {
@@ -640,9 +640,9 @@ namespace ColorCombo
 
                     // Gusts use the same 1.61 factor, rounded to a whole number. For example, 25
                     // mph becomes 40 kph.
-                    visableValue = Convert.ToDouble(nodeList1[0].SelectSingleNode("wind/gust").InnerText) * 1.61;
-                    visableValue = Math.Round(visableValue);
-                    lblGust.Text = visableValue.ToString() + " kph";
+                    value = Convert.ToDouble(nodeList1[0].SelectSingleNode("wind/gust").InnerText) * 1.61;
+                    value = Math.Round(value);
+                    lblGust.Text = value.ToString() + " kph";
                 }
                 MySettings.PopGust = lblGust.Text;
 
@@ -848,14 +848,14 @@ namespace ColorCombo
                         // A high of "N/A" also blanks today's precipitation and tooltip. This is
                         // taken to mean the day part is over.
                         if (lblTodayHigh2.Text == "N/A") lblPrecipToday.Text = "N/A";
-                        string sws = dataNode.SelectSingleNode("wind/s").InnerText;
-                        string sws2 = dataNode.SelectSingleNode("wind/t").InnerText;
+                        string windSpeed = dataNode.SelectSingleNode("wind/s").InnerText;
+                        string windDirection = dataNode.SelectSingleNode("wind/t").InnerText;
 
                         if (lblTodayHigh2.Text != "N/A")
                         {
                             // windsp is the unit suffix added after the raw wind speed from the
                             // feed.
-                            toolTip1.SetToolTip(PicDay, lblTodayForcast.Text + "\n" + lblTodayHigh2.Text + "\n" + lblPrecipToday.Text + "\nWind Speed: " + sws + windsp + "\nWind Direction: " + sws2);
+                            toolTip1.SetToolTip(PicDay, lblTodayForcast.Text + "\n" + lblTodayHigh2.Text + "\n" + lblPrecipToday.Text + "\nWind Speed: " + windSpeed + windsp + "\nWind Direction: " + windDirection);
                         }
                         if (lblTodayHigh2.Text == "N/A")
                         {
@@ -868,9 +868,9 @@ namespace ColorCombo
                         PicNight.Image = Image.FromFile(myIconSetPath + s2 + ".png");
                         lblForcastTonight.Text = dataNode.SelectSingleNode("t").InnerText;
                         lblPrecipNight.Text = "Precipitation: " + dataNode.SelectSingleNode("ppcp").InnerText + "%";
-                        string sws = dataNode.SelectSingleNode("wind/s").InnerText;
-                        string sws2 = dataNode.SelectSingleNode("wind/t").InnerText;
-                        toolTip1.SetToolTip(PicNight, lblForcastTonight.Text + "\n" + lblTodayLow2.Text + "\n" + lblPrecipNight.Text + "\nWind Speed: " + sws + windsp + "\nWind Direction: " + sws2);
+                        string windSpeed = dataNode.SelectSingleNode("wind/s").InnerText;
+                        string windDirection = dataNode.SelectSingleNode("wind/t").InnerText;
+                        toolTip1.SetToolTip(PicNight, lblForcastTonight.Text + "\n" + lblTodayLow2.Text + "\n" + lblPrecipNight.Text + "\nWind Speed: " + windSpeed + windsp + "\nWind Direction: " + windDirection);
                     }
                 }
                 progressBar1.PerformStep();
@@ -982,12 +982,12 @@ namespace ColorCombo
                         lblPrecipNight1.Text = "Precipitation: " + nodeForcast[1].SelectSingleNode("ppcp").InnerText + "%";
 
 
-                        string sws = nodeForcast[0].SelectSingleNode("wind/s").InnerText;
-                        string sws2 = nodeForcast[0].SelectSingleNode("wind/t").InnerText;
-                        toolTip1.SetToolTip(PicDayDay1, lblForcastDay1.Text + "\n" + lblDay1High.Text + "\n" + lblPrecipDay1.Text + "\nWind Speed: " + sws + windsp + "\nWind Direction: " + sws2);
-                        sws = nodeForcast[1].SelectSingleNode("wind/s").InnerText;
-                        sws2 = nodeForcast[1].SelectSingleNode("wind/t").InnerText;
-                        toolTip1.SetToolTip(PicNightDay1, lblForcastNightDay1.Text + "\n" + lblDay1Low.Text + "\n" + lblPrecipNight1.Text + "\nWind Speed: " + sws + windsp + "\nWind Direction: " + sws2);
+                        string windSpeed = nodeForcast[0].SelectSingleNode("wind/s").InnerText;
+                        string windDirection = nodeForcast[0].SelectSingleNode("wind/t").InnerText;
+                        toolTip1.SetToolTip(PicDayDay1, lblForcastDay1.Text + "\n" + lblDay1High.Text + "\n" + lblPrecipDay1.Text + "\nWind Speed: " + windSpeed + windsp + "\nWind Direction: " + windDirection);
+                        windSpeed = nodeForcast[1].SelectSingleNode("wind/s").InnerText;
+                        windDirection = nodeForcast[1].SelectSingleNode("wind/t").InnerText;
+                        toolTip1.SetToolTip(PicNightDay1, lblForcastNightDay1.Text + "\n" + lblDay1Low.Text + "\n" + lblPrecipNight1.Text + "\nWind Speed: " + windSpeed + windsp + "\nWind Direction: " + windDirection);
 
                     }
                     progressBar1.PerformStep();
@@ -1043,12 +1043,12 @@ namespace ColorCombo
                         lblPrecipNight2.Text = "Precipitation: " + nodeForcast[1].SelectSingleNode("ppcp").InnerText + "%";
 
 
-                        string sws = nodeForcast[0].SelectSingleNode("wind/s").InnerText;
-                        string sws2 = nodeForcast[0].SelectSingleNode("wind/t").InnerText;
-                        toolTip1.SetToolTip(PicDayDay2, lblForcastDay2.Text + "\n" + lblDay2High.Text + "\n" + lblPrecipDay2.Text + "\nWind Speed: " + sws + windsp + "\nWind Direction: " + sws2);
-                        sws = nodeForcast[1].SelectSingleNode("wind/s").InnerText;
-                        sws2 = nodeForcast[1].SelectSingleNode("wind/t").InnerText;
-                        toolTip1.SetToolTip(PicNightDay2, lblForcastNightDay2.Text + "\n" + lblDay2Low.Text + "\n" + lblPrecipNight2.Text + "\nWind Speed: " + sws + windsp + "\nWind Direction: " + sws2);
+                        string windSpeed = nodeForcast[0].SelectSingleNode("wind/s").InnerText;
+                        string windDirection = nodeForcast[0].SelectSingleNode("wind/t").InnerText;
+                        toolTip1.SetToolTip(PicDayDay2, lblForcastDay2.Text + "\n" + lblDay2High.Text + "\n" + lblPrecipDay2.Text + "\nWind Speed: " + windSpeed + windsp + "\nWind Direction: " + windDirection);
+                        windSpeed = nodeForcast[1].SelectSingleNode("wind/s").InnerText;
+                        windDirection = nodeForcast[1].SelectSingleNode("wind/t").InnerText;
+                        toolTip1.SetToolTip(PicNightDay2, lblForcastNightDay2.Text + "\n" + lblDay2Low.Text + "\n" + lblPrecipNight2.Text + "\nWind Speed: " + windSpeed + windsp + "\nWind Direction: " + windDirection);
                     }
                     progressBar1.PerformStep();
                     //Day three
@@ -1103,12 +1103,12 @@ namespace ColorCombo
                         lblPrecipNight3.Text = "Precipitation: " + nodeForcast[1].SelectSingleNode("ppcp").InnerText + "%";
 
 
-                        string sws = nodeForcast[0].SelectSingleNode("wind/s").InnerText;
-                        string sws2 = nodeForcast[0].SelectSingleNode("wind/t").InnerText;
-                        toolTip1.SetToolTip(PicDayDay3, lblForcastDay3.Text + "\n" + lblDay3High.Text + "\n" + lblPrecipDay3.Text + "\nWind Speed: " + sws + windsp + "\nWind Direction: " + sws2);
-                        sws = nodeForcast[1].SelectSingleNode("wind/s").InnerText;
-                        sws2 = nodeForcast[1].SelectSingleNode("wind/t").InnerText;
-                        toolTip1.SetToolTip(PicNightDay3, lblForcastNightDay3.Text + "\n" + lblDay3Low.Text + "\n" + lblPrecipNight3.Text + "\nWind Speed: " + sws + windsp + "\nWind Direction: " + sws2);
+                        string windSpeed = nodeForcast[0].SelectSingleNode("wind/s").InnerText;
+                        string windDirection = nodeForcast[0].SelectSingleNode("wind/t").InnerText;
+                        toolTip1.SetToolTip(PicDayDay3, lblForcastDay3.Text + "\n" + lblDay3High.Text + "\n" + lblPrecipDay3.Text + "\nWind Speed: " + windSpeed + windsp + "\nWind Direction: " + windDirection);
+                        windSpeed = nodeForcast[1].SelectSingleNode("wind/s").InnerText;
+                        windDirection = nodeForcast[1].SelectSingleNode("wind/t").InnerText;
+                        toolTip1.SetToolTip(PicNightDay3, lblForcastNightDay3.Text + "\n" + lblDay3Low.Text + "\n" + lblPrecipNight3.Text + "\nWind Speed: " + windSpeed + windsp + "\nWind Direction: " + windDirection);
 
                     }
                     progressBar1.PerformStep();
@@ -1162,12 +1162,12 @@ namespace ColorCombo
                         lblPrecipNight4.Text = "Precipitation: " + nodeForcast[1].SelectSingleNode("ppcp").InnerText + "%";
 
 
-                        string sws = nodeForcast[0].SelectSingleNode("wind/s").InnerText;
-                        string sws2 = nodeForcast[0].SelectSingleNode("wind/t").InnerText;
-                        toolTip1.SetToolTip(PicDayDay4, lblForcastDay4.Text + "\n" + lblDay4High.Text + "\n" + lblPrecipDay4.Text + "\nWind Speed: " + sws + windsp + "\nWind Direction: " + sws2);
-                        sws = nodeForcast[1].SelectSingleNode("wind/s").InnerText;
-                        sws2 = nodeForcast[1].SelectSingleNode("wind/t").InnerText;
-                        toolTip1.SetToolTip(PicNightDay4, lblForcastNightDay4.Text + "\n" + lblDay4Low.Text + "\n" + lblPrecipNight4.Text + "\nWind Speed: " + sws + windsp + "\nWind Direction: " + sws2);
+                        string windSpeed = nodeForcast[0].SelectSingleNode("wind/s").InnerText;
+                        string windDirection = nodeForcast[0].SelectSingleNode("wind/t").InnerText;
+                        toolTip1.SetToolTip(PicDayDay4, lblForcastDay4.Text + "\n" + lblDay4High.Text + "\n" + lblPrecipDay4.Text + "\nWind Speed: " + windSpeed + windsp + "\nWind Direction: " + windDirection);
+                        windSpeed = nodeForcast[1].SelectSingleNode("wind/s").InnerText;
+                        windDirection = nodeForcast[1].SelectSingleNode("wind/t").InnerText;
+                        toolTip1.SetToolTip(PicNightDay4, lblForcastNightDay4.Text + "\n" + lblDay4Low.Text + "\n" + lblPrecipNight4.Text + "\nWind Speed: " + windSpeed + windsp + "\nWind Direction: " + windDirection);
                     }
                 }
             }

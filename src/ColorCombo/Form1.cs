@@ -420,9 +420,9 @@ namespace ColorCombo
             MySettings.Save();
 
             // Units and the wind suffix are applied here only when CheckForUpdate returns false.
-            bool lm = CheckForUpdate();
+            bool updating = CheckForUpdate();
 
-            if (!lm)
+            if (!updating)
             {
                 celsius = MySettings.Celsius;
                 fahrenheight = MySettings.Fahrenheight;
