@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Net;
 using System.Windows.Forms;
 using System.IO;
-using System.Diagnostics;
 using System.Xml;
 
 namespace ColorCombo

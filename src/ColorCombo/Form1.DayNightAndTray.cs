@@ -1,17 +1,6 @@
 using System;
 using System.Drawing;
-using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using System.Runtime.InteropServices;         //used with taskbar icon creation. 
-using System.Media;
-using Microsoft.VisualBasic;
-using SystemSounds = System.Media.SystemSounds;
-using Microsoft.Win32;
-using SpeechLib;
-using ColorCombo.Properties;
-using System.Security;
-using System.Runtime.Serialization.Formatters.Binary;
-using System.Resources;
 
 namespace ColorCombo
 {

@@ -3,21 +3,15 @@
 #undef OPEN
 #define CLOSED
 using System;
-using System.Collections;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Security.Permissions;
 using System.Windows.Forms;
-using DrabeRixUpdater;
-using ColorCombo.Properties;
-using Microsoft.VisualBasic;
-using Microsoft.Win32;
 using SpeechLib;
 
 namespace ColorCombo

@@ -4,9 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Xml;
 using System.Globalization;
-using Microsoft.Win32;
-using System.IO.Compression;
-using System.Media;
 
 namespace ColorCombo
 {

@@ -2,11 +2,8 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using System.Threading;
-using System.Diagnostics;
 using System.Globalization;
 using SpeechLib;
-using System.Media;
 
 
 namespace ColorCombo
