@@ -71,7 +71,7 @@ namespace ColorCombo
                 XmlNode documentElement = document.DocumentElement;
                 XmlNamespaceManager nsmgr = new XmlNamespaceManager(document.NameTable);
                 nsmgr.AddNamespace("cap", "http://www.incident.com/cap/1.0");
-                bool Expired = true;
+                bool writeToPage = true;
                 bool NoMatch = true;
                 XmlNode node;
 
@@ -278,7 +278,7 @@ namespace ColorCombo
 
                 // This second pass repeats the same matching rules so the page lists every
                 // matching alert, not only the first.
-                Expired = true;
+                writeToPage = true;
 
                 // Get the root element and look for info elements
 
@@ -294,7 +294,7 @@ namespace ColorCombo
                     tmpCode = Microsoft.VisualBasic.Strings.Mid(tmpCode, g + 2, 6);
                     string myZone = Microsoft.VisualBasic.Strings.Mid(tmpCode, 1, 2) + "Z" + Microsoft.VisualBasic.Strings.Mid(tmpCode, 4, tmpCode.Length);
 
-                    Expired = true;
+                    writeToPage = true;
                     if (myCounty == MySettings.myCounty ||                                               // Match on County
                     tmpCode == MySettings.CountyCode ||                                             // Match on County Code
                     myZone == MySettings.CountyZone && myCounty == MySettings.myCounty)             // Match on Zone and County Name
@@ -303,12 +303,11 @@ namespace ColorCombo
                         string myEvent = node.InnerText;
                         if (myEvent != "Short Term Forecast")// Answer to Flood Watches
                         {
-                            Expired = true;
-                            // Here Expired only means the alert is written to the page. Child
-                            // abduction alerts are left out unless that option is on, matching the
-                            // filter above.
-                            if (MySettings.doAmberAlerts == false && myEvent == "Child Abduction Emergency") Expired = false;
-                            if (Expired)
+                            writeToPage = true;
+                            // Child abduction alerts are left off the page unless that option is
+                            // on, matching the filter above.
+                            if (MySettings.doAmberAlerts == false && myEvent == "Child Abduction Emergency") writeToPage = false;
+                            if (writeToPage)
                             {
                                 SW.Write("<h2 style=\"color:Red\">" + WebUtility.HtmlEncode(myEvent) + "</h2><hr>");
                                 node = info.SelectSingleNode("cap:effective", nsmgr);
@@ -325,9 +324,8 @@ namespace ColorCombo
                                 SW.Write("<p class=\"small-text\"><b>Effective: </b>" + DateTime.Parse(myDate).ToLongDateString() + " at " + DateTime.Parse(myDate).ToLongTimeString() + "</br>");
                                 SW.Write("<b>Expires: </b>" + DateTime.Parse(myDate2).ToLongDateString() + " at " + DateTime.Parse(myDate2).ToLongTimeString() + "</p>");
                                 node = info.SelectSingleNode("cap:description", nsmgr);
-                                myDate = node.InnerText;
                                 // Feed text is HTML-encoded before it goes into the page.
-                                SW.Write("<pre style=\"font-size:smaller\"><b>" + WebUtility.HtmlEncode(myDate) + "</b></pre><hr>");
+                                SW.Write("<pre style=\"font-size:smaller\"><b>" + WebUtility.HtmlEncode(node.InnerText) + "</b></pre><hr>");
                             }
                         }
                     }
